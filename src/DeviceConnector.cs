@@ -745,7 +745,7 @@ namespace TalvoTro
 			return TabInstancesByName[name];
 		}
 
-		public Dictionary<string, (string, List<TypeInfo>)> GetDeviceControlGroupDictionary()
+		public Dictionary<string, (string unifiedCaption, List<TypeInfo> types)> GetDeviceControlGroupDictionary()
 		{
 			var entries = new Dictionary<string, (string, List<TypeInfo>)>();
 			//The fetching of Type information and all their custom attributes is really, painfully slow. Its always in the hundreds of milliseconds. Not worth it to make it 
@@ -775,7 +775,7 @@ namespace TalvoTro
 			return entries;
 		}
 
-		public Dictionary<string, (string, string, string, TypeInfo)> GetDeviceControlDictionary()
+		public Dictionary<string, (string DetailNameInInfoBox, string groupIndentifier, string, TypeInfo)> GetDeviceControlDictionary()
 		{
 			var entries = new Dictionary<string, (string, string, string, TypeInfo)>();
 			//The fetching of Type information and all their custom attributes is really, painfully slow. Its always in the hundreds of milliseconds. Not worth it to make it 

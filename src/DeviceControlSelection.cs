@@ -26,7 +26,7 @@ namespace TalvoTro
 
             // Device types come from the update ini's section names, but each type's keys are read
             // from the matrix ini section of the same name.
-            foreach (var sectionName in deviceConnector.BranelorUsbUpdateIni.SectionNames)
+            foreach (var sectionName in deviceConnector.McsUsbUpdateIni.SectionNames)
             {
                 var section = deviceControlMatrixIni[sectionName];
                 var deviceTypeEntry = new DeviceTypeEntry("name", sectionName);

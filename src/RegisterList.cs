@@ -104,7 +104,7 @@ namespace TalvoTro
                 checkbox.CheckedChanged += WriteToDevice;
         }
 
-        public void AddButton(Button button, uint register, uint value, int startpos, int length)
+        public void AddButton(Button button, uint register, uint value = 1, int startpos = 0, int length = 32)
         {
             ListOfGuiElements.Add(new RegisterToValue(this, button, register, value, startpos, length));
             button.Click -= WriteToDevice;

@@ -30,7 +30,7 @@ namespace TalvoTro.DeviceControls
         {
             InitializeComponent();
 
-            DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, "XADC", "FPGA");
+            DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, "XADC", new[] { "FPGA" });
             DeviceControl.FirstShown += FirstShown;
             DeviceControl.SelectedEvent += SelectedEvent;
             registerList = new RegisterList(deviceControlBaseCollection.DeviceConnector);

@@ -10,7 +10,7 @@ namespace TalvoTro.DeviceControls {
 
 		public IFB2_Monitor_ADC(DeviceControlBaseCollection deviceControlBaseCollection) {
 			InitializeComponent();
-			DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, "Monitor ADC", "IFB");
+			DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, "Monitor ADC", new[] { "IFB" });
 			DeviceControl.FirstShown += FirstShown;
 			DeviceControl.SelectedEvent += SelectedEvent;
 			registerList = new RegisterList(deviceControlBaseCollection.DeviceConnector);

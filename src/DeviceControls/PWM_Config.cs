@@ -32,7 +32,7 @@ namespace TalvoTro.DeviceControls {
             Dictionary<uint, string> targetAddresses = new Dictionary<uint, string>();
             // Product 49736 selects base unit and satellite addresses; any other device gets
             // interface board and headstage addresses.
-            if (DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 49736) {
+            if ((int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 49736) {
                 targetAddresses.Add(0xc000, "Base Unit");
                 targetAddresses.Add(0xD000, "Satellite 1");
                 targetAddresses.Add(0xE000, "Satellite 2");

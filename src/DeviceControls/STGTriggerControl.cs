@@ -551,7 +551,7 @@ namespace TalvoTro.DeviceControls
         {
             // Product ID 0xc248 uses a different register base for the STG block. All other
             // products use 0x9000.
-            if (DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xc248)
+            if ((int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xc248)
             {
                 return 0x5000;
             }

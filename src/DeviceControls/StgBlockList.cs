@@ -52,7 +52,7 @@ namespace TalvoTro.DeviceControls
             uint registerOffset = registerOffsetV3;
             // Product 0xC248 uses the 0x5000 register base and every other product uses 0x9000;
             // all register constants are offsets added to this base.
-            if(DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC248)
+            if((int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC248)
             {
                 registerOffset = registerOffsetV2;
             }

@@ -32,7 +32,7 @@ namespace TalvoTro.DeviceControls
 		public Stg5(DeviceControlBaseCollection deviceControlBaseCollection)
 		{
 			InitializeComponent();
-			DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, nameof(Stg5), "STG Control");
+			DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, nameof(Stg5), new[] { "STG Control" });
 			DeviceControl.FirstShown += FirstShown;
 			DeviceControl.SelectedEvent += SelectedEvent;
 			this.registerList = new RegisterList(deviceControlBaseCollection.DeviceConnector, this.GetBaseAddress);

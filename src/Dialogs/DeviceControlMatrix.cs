@@ -1,6 +1,4 @@
 using BrightIdeasSoftware;
-using Branelor.MCSUSB;
-using Branelor.MCSUSB.Helper;
 using Branelor.ToolsSrc;
 using TalvoTro.DataStructures;
 using System;
@@ -75,13 +73,13 @@ namespace TalvoTro.Dialogs
             IniFileHandler fileHandler = deviceConnector.DeviceControlMatrixIni;
             var groups = deviceConnector.GetDeviceControlGroupDictionary();
             int rowIndex = 0;
-            foreach (var s in deviceConnector.BranelorUsbUpdateIni.SectionNames)
+            foreach (var s in deviceConnector.McsUsbUpdateIni.SectionNames)
             {
                 // The section is cleared first, so the file keeps only what is ticked now. Types
                 // in unticked groups are left out rather than written as "0", and any other key in
                 // the section is lost.
                 fileHandler[s].Clear();
-                fileHandler[s].SetString("Name", deviceConnector.BranelorUsbUpdateIni[s]["Name"]);
+                fileHandler[s].SetString("Name", deviceConnector.McsUsbUpdateIni[s]["Name"]);
                 foreach (var olvColumn in olvDeviceControlMatrix.AllColumns)
                 {
                     if (olvColumn.Tag != null)

@@ -1552,19 +1552,19 @@ namespace TalvoTro.UserControls
       void FirstShown()
       {
          // Product IDs in this list mark the MEA21 family.
-         isMea21Family = DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC541 ||
-                         DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC543 ||
-                         DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC542 ||
-                         DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC5A0 ||
-                         DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC544 ||
-                         DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC546 ||
-                         DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xB101;
+         isMea21Family = (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC541 ||
+                         (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC543 ||
+                         (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC542 ||
+                         (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC5A0 ||
+                         (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC544 ||
+                         (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC546 ||
+                         (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xB101;
          // Only these product IDs get the per-source digital-in mask and the Digital IN group.
-         hasExtendedDigitalStream = DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC541 ||
-                                    DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC543 ||
-                                    DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC542 ||
-                                    DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC548 ||
-                                    DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC588;
+         hasExtendedDigitalStream = (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC541 ||
+                                    (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC543 ||
+                                    (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC542 ||
+                                    (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC548 ||
+                                    (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct == 0xC588;
 
          if (!hasExtendedDigitalStream)
          {

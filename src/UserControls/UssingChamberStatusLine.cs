@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using System.Linq.Expressions;
 
-using McsUsbNet;
 
 namespace TalvoTro.UserControls
 {

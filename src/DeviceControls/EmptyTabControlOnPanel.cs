@@ -74,8 +74,8 @@ namespace TalvoTro.DeviceControls
             {
                 DeviceControlBase deviceControl = controlBase.DeviceControl;
                 Control control = (Control)controlBase;
-                EmptyTabPage newPage = AddTabPage(deviceControl.Name);
                 controls.Add(controlBase);
+                EmptyTabPage newPage = AddTabPage(deviceControl.Name);
                 newPage.AddDeviceControl(control);
                 return newPage;
             }
@@ -90,13 +90,14 @@ namespace TalvoTro.DeviceControls
                 }
                 else
                 {
-                    EmptyTabPage page = AddTabPage(hierarchy[0]);
+                    EmptyTabPage page = new EmptyTabPage(hierarchy[0]);
                     // Each nested panel gets its own collection built from this panel's connectors
                     // and main form.
                     DeviceControlBaseCollection dcbc = new DeviceControlBaseCollection(DeviceControl.ConfigurationConnector, DeviceControl.DeviceConnector, DeviceControl.MainForm);
                     SubPage = CreateEmptyTabControlOnPanel(page, dcbc);
                     subPages.Add(hierarchy[0], SubPage);
                     controls.Add(SubPage);
+                    tabControl.TabPages.Add(page);
                 }
                 // Drop the first title and recurse, e.g. {"A","B"} places the control under tab A,
                 // then tab B inside it.

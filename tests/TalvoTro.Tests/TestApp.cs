@@ -25,6 +25,7 @@ namespace TalvoTro.Tests
         readonly HashSet<Form> handled = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 50 };
         readonly string oldDirectory = Environment.CurrentDirectory;
+        readonly System.Threading.SynchronizationContext oldContext = System.Threading.SynchronizationContext.Current;
 
         TestApp(string devices, Action<string> prepare)
         {
@@ -42,6 +43,8 @@ namespace TalvoTro.Tests
             Environment.SetEnvironmentVariable("USERNAME", "tester");
             Environment.CurrentDirectory = Dir;
             prepare?.Invoke(Dir);
+            // As under Application.Run: what is posted to this thread (device arrival and removal) runs in its message loop.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             timer.Tick += (s, e) => AnswerModalForms();
             timer.Start();
         }
@@ -208,6 +211,12 @@ namespace TalvoTro.Tests
         {
             if (Form == null)
                 return;
+            // The driver list of a closed form would go on reporting devices to it: detach it first.
+            var list = Field<CMcsUsbListNet>("mcsUsbListNet");
+            var handler = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
+            list.DeviceArrival -= handler;
+            list.DeviceRemoval -= handler;
+            Pump();
             Field<Panel>("panel1").Enabled = true;
             Form.Close();
             Form.Dispose();
@@ -221,6 +230,7 @@ namespace TalvoTro.Tests
             timer.Stop();
             timer.Dispose();
             Environment.CurrentDirectory = oldDirectory;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }

@@ -1,0 +1,206 @@
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Mcs.Usb;
+using TalvoTro.DeviceControls;
+using Xunit;
+
+namespace TalvoTro.Tests
+{
+    public class MainWindowTests
+    {
+        const string Lih = "[LIH-0002]\nProduct=0xC800\nBcd=0x0200\n";
+
+        static string[] Serials(TestApp app) =>
+            app.Field<ComboBox>("cbSelectedDevice").Items.Cast<CMcsUsbListEntryNet>().Select(e => e.SerialNumber).ToArray();
+
+        static string SelectedType(TestApp app) => app.Field<ComboBox>("cbSelectedDeviceType").SelectedItem?.ToString();
+
+        /// <summary>The per-user settings file the program writes.</summary>
+        static string SettingsFile(TestApp app) =>
+            Directory.GetFiles(Path.Combine(app.Dir, "config"), "*.ini", SearchOption.AllDirectories).Single();
+
+        /// <summary>Replaces the devices file in one step, as the stand-in may read it at any time.</summary>
+        static void WriteDevices(TestApp app, string text)
+        {
+            string devices = Path.Combine(app.Dir, "devices.txt");
+            File.WriteAllText(devices + ".new", text);
+            File.Replace(devices + ".new", devices, null);
+        }
+
+        /// <summary>The tab page titles from the outer tab to the tab of this control.</summary>
+        static string[] TabPath(Control control)
+        {
+            var titles = new System.Collections.Generic.List<string>();
+            for (var c = control; c != null; c = c.Parent)
+                if (c is TabPage page)
+                    titles.Insert(0, page.Text);
+            return titles.ToArray();
+        }
+
+        [Fact]
+        public void ConnectedDeviceShowsItsFieldsAndTypeAndTheListFollowsTheDevicesFile()
+        {
+            const string Ifb1 = "[IFB-0001]\nVendor=0x0403\nProduct=0xC700\nBcd=0x1000\nSpeed=FullSpeed\nCapableSpeed=HighSpeed\nHardwareRevision=C\n\n";
+            const string Scu = "[SCU-0003]\nProduct=0xC900\n";
+            const string Ifb2 = "[IFB-0002]\nProduct=0xC700\nBcd=0x0200\n\n";
+            using var app = TestApp.Start(Ifb1 + Ifb2);
+            app.SelectDevice("IFB-0001");
+
+            Assert.Equal("0x0403 - " + (VendorIdEnumNet)0x0403, app.Field<TextBox>("tbVendorID").Text);
+            Assert.Equal("0xC700 - " + (ProductIdEnumNet)0xC700, app.Field<TextBox>("tbProductID").Text);
+            Assert.Equal("0x1000", app.Field<TextBox>("tbDeviceBCD").Text);
+            Assert.Equal("FullSpeed (HighSpeed available)", app.Field<TextBox>("tbUSBSpeed").Text);
+            Assert.Equal("C", app.Field<TextBox>("tbHWRevision").Text);
+            Assert.Equal("Interface Board 2 (0xC700#0x1000)", SelectedType(app));
+
+            app.SelectDevice("IFB-0002");
+            Assert.Equal("HighSpeed", app.Field<TextBox>("tbUSBSpeed").Text);
+            Assert.Equal("Interface Board 1 (0xC700)", SelectedType(app));
+
+            WriteDevices(app, Ifb1 + Ifb2 + Scu);
+            Assert.True(TestApp.WaitFor(() => Serials(app).Contains("SCU-0003")));
+            WriteDevices(app, Ifb1 + Scu);
+            Assert.True(TestApp.WaitFor(() => !Serials(app).Contains("IFB-0002")));
+            Assert.Equal("Interface Board 2 (0xC700#0x1000)", SelectedType(app));
+        }
+
+        [Fact]
+        public void DeviceHistoryKeepsTheTenNewestChoicesAndTheNewestConnectedOneIsChosenAtStart()
+        {
+            string Devices(params int[] numbers) => string.Concat(numbers.Select(i => $"[D-{i:00}]\nProduct=0xC800\n\n"));
+            string[] History(TestApp a) => Enumerable.Range(0, 10)
+                .Select(i => File.ReadAllLines(SettingsFile(a)).Single(l => l.StartsWith($"DeviceHistory{i}=")))
+                .Select(l => Regex.Match(l, @"\((.*)\)$").Groups[1].Value).ToArray();
+            using var app = TestApp.Start(Devices(Enumerable.Range(0, 11).ToArray()));
+
+            for (int i = 1; i <= 10; i++)
+                app.SelectDevice($"D-{i:00}");
+            app.SelectDevice("D-00");
+            Assert.Equal(new[] { "D-00", "D-10", "D-09", "D-08", "D-07", "D-06", "D-05", "D-04", "D-03", "D-02" }, History(app));
+
+            app.SelectDevice("D-05");
+            Assert.Equal(new[] { "D-05", "D-00", "D-10", "D-09", "D-08", "D-07", "D-06", "D-04", "D-03", "D-02" }, History(app));
+
+            WriteDevices(app, Devices(1, 2, 3, 4, 6, 7, 8, 9, 10, 0));
+            app.Restart();
+            Assert.Equal("D-00", ((CMcsUsbListEntryNet)app.Field<ComboBox>("cbSelectedDevice").SelectedItem).SerialNumber);
+        }
+
+        [Fact]
+        public void TypeChoiceRebuildsTheTabsAndItsHistoryMenuChoosesAnEarlierType()
+        {
+            using var app = TestApp.Start(Lih);
+            var menu = app.Field<ComboBox>("cbSelectedDeviceType").ContextMenuStrip;
+            Assert.Empty(menu.Items);
+
+            app.SelectType("0xC900");
+            Assert.NotEmpty(TestApp.Find<SCU_HeadstageConfiguration>(app.Form));
+            Assert.Empty(TestApp.Find<HEKALIH30DigitalIO>(app.Form));
+            app.SelectType("0xCA00");
+            Assert.Equal(new[] { "FPGA Board (0xCA00)", "Signal Collector Unit (0xC900)" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+
+            menu.Items[1].PerformClick();
+            TestApp.Pump();
+            Assert.Equal("Signal Collector Unit (0xC900)", SelectedType(app));
+            Assert.NotEmpty(TestApp.Find<SCU_HeadstageConfiguration>(app.Form));
+            Assert.Equal(new[] { "Signal Collector Unit (0xC900)", "FPGA Board (0xCA00)" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
+        }
+
+        [Fact]
+        public void NestedTabsTellTheirControlsFirstShownSelectedAndDeselected()
+        {
+            using var app = TestApp.Start("[SCU-0001]\nProduct=0xC900\nR0xA000=0x1234\n");
+            var beta = app.ShowTab<BetaScreen>();
+            Assert.Equal(new[] { "SCU", "BetaScreen" }, TabPath(beta));
+            Assert.Equal(5, TestApp.Field<System.Collections.Generic.List<CheckBox>>(beta, "cbMList").Count);
+            Assert.Equal("00001234", TestApp.Field<TextBox>(beta, "tbId").Text);
+            Assert.True(TestApp.Field<Timer>(beta, "timer1").Enabled);
+
+            app.ShowTab<SCU_HeadstageConfiguration>();
+            Assert.False(TestApp.Field<Timer>(beta, "timer1").Enabled);
+
+            TestApp.WriteRegister("SCU-0001", 0xA000, 0x5678);
+            app.ShowTab<BetaScreen>();
+            Assert.Equal("00005678", TestApp.Field<TextBox>(beta, "tbId").Text);
+            Assert.Equal(5, TestApp.Field<System.Collections.Generic.List<CheckBox>>(beta, "cbMList").Count);
+        }
+
+        [Fact]
+        public void RefreshRereadsChangedIniFiles()
+        {
+            using var app = TestApp.Start(Lih);
+            string update = Path.Combine(app.Dir, "McsUsbUpdate.ini"), matrix = Path.Combine(app.Dir, "DeviceControlMatrix.ini");
+            File.WriteAllText(update, File.ReadAllText(update).Replace("Name=LIH30 Amplifier", "Name=LIH30 Mk2"));
+            File.WriteAllText(matrix, File.ReadAllText(matrix).Replace("[0xC800]\nName=LIH30 Amplifier\n", "[0xC800]\nName=LIH30 Amplifier\nBetaScreen=1\n"));
+            Assert.Empty(TestApp.Find<BetaScreen>(app.Form));
+
+            TestApp.Click(app.Field<Button>("btRefresh"));
+
+            Assert.Equal("LIH30 Mk2 (0xC800)", SelectedType(app));
+            Assert.NotEmpty(TestApp.Find<BetaScreen>(app.Form));
+        }
+
+        [Fact]
+        public void IniFolderAndNamesDialogOkStoresAndReloadsTheChoiceAndCancelChangesNothing()
+        {
+            using var app = TestApp.Start(Lih);
+            string custom = Path.Combine(app.Dir, "custom");
+            Directory.CreateDirectory(custom);
+            File.WriteAllText(Path.Combine(custom, "Types.ini"), "[0xC800]\nName=Custom LIH\n");
+            File.Copy(Path.Combine(app.Dir, "DeviceControlMatrix.ini"), Path.Combine(custom, "DeviceControlMatrix.ini"));
+
+            app.OnNextDialog(dialog =>
+            {
+                TestApp.Field<RadioButton>(dialog, "rbFolderCustom").Checked = true;
+                TestApp.Field<TextBox>(dialog, "tbCustomFolder").Text = custom;
+                TestApp.Field<RadioButton>(dialog, "rbMcsUsbUpdateNameCustom").Checked = true;
+                TestApp.Field<TextBox>(dialog, "tbMcsUsbUpdateNameCustom").Text = "Types.ini";
+                TestApp.Click(TestApp.Field<Button>(dialog, "btOk"));
+            });
+            TestApp.Click(app.Field<Button>("btSelectIniFileFolderAndName"));
+            Assert.True(TestApp.WaitFor(() => SelectedType(app) == "Custom LIH (0xC800)"));
+            Assert.Equal(custom, app.Field<TextBox>("tbIniFileFolder").Text);
+            Assert.Equal("Types.ini", app.Field<TextBox>("tbIniFileName").Text);
+
+            string settings = File.ReadAllText(SettingsFile(app));
+            app.OnNextDialog(dialog =>
+            {
+                TestApp.Field<RadioButton>(dialog, "rbFolderDefault").Checked = true;
+                TestApp.Click(TestApp.Field<Button>(dialog, "btCancel"));
+            });
+            TestApp.Click(app.Field<Button>("btSelectIniFileFolderAndName"));
+            Assert.Equal(settings, File.ReadAllText(SettingsFile(app)));
+            Assert.Equal(custom, app.Field<TextBox>("tbIniFileFolder").Text);
+
+            app.Restart();
+            Assert.Equal("Custom LIH (0xC800)", SelectedType(app));
+        }
+
+        [Fact]
+        public void ClosingSavesSizePlaceAndStateAndIsRefusedWhileAnActionRuns()
+        {
+            using var app = TestApp.Start(Lih);
+            var bounds = new Rectangle(40, 50, 1200, 800);
+            app.Form.Bounds = bounds;
+            app.Restart();
+            Assert.Equal(bounds, app.Form.Bounds);
+
+            app.Form.WindowState = FormWindowState.Maximized;
+            app.Restart();
+            Assert.Equal(FormWindowState.Maximized, app.Form.WindowState);
+            Assert.Equal(bounds, app.Form.RestoreBounds);
+
+            var tab = app.ShowTab<HEKALIH30DigitalIO>();
+            tab.DeviceControl.FireEnableMainForm(false);
+            app.Form.Close();
+            TestApp.Pump();
+            Assert.True(TestApp.WaitFor(() => app.Messages.Contains("Cannot close form, action in progress.")));
+            Assert.True(app.Form.Visible);
+            tab.DeviceControl.FireEnableMainForm(true);
+        }
+    }
+}

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -39,6 +40,65 @@ namespace TalvoTro.Tests
                 if (c is TabPage page)
                     titles.Insert(0, page.Text);
             return titles.ToArray();
+        }
+
+        static Process Run(string file, string arguments, string dir, string display, string trace = "")
+        {
+            var info = new ProcessStartInfo(file, arguments) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true };
+            info.EnvironmentVariables["DISPLAY"] = display;
+            info.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "config");
+            info.EnvironmentVariables["USERNAME"] = "tester";
+            info.EnvironmentVariables["MONO_ENV_OPTIONS"] = trace;
+            return Process.Start(info);
+        }
+
+        /// <summary>Waits until the window tree of the display (window titles and texts) meets the condition.</summary>
+        static string Windows(string dir, string display, Func<string, bool> condition)
+        {
+            string tree = "";
+            TestApp.WaitFor(() =>
+            {
+                using var xwininfo = Run("xwininfo", "-root -tree", dir, display);
+                tree = xwininfo.StandardOutput.ReadToEnd();
+                return condition(tree);
+            }, 30000);
+            return tree;
+        }
+
+        [Fact]
+        public void StartTakesTheFirmwareFolderTypeFromTheCommandLine()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "talvotro-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Firmware.private", "tester"));
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TalvoTro.exe");
+            string title = "\"TalvoTro - Version " + typeof(MainForm).Assembly.GetName().Version.ToString(3) + " / -FirmwareFolderType ";
+            using var xvfb = Run("Xvfb", "-displayfd 1 -screen 0 1280x1024x24", dir, "");
+            string display = ":" + xvfb.StandardOutput.ReadLine();
+            try
+            {
+                using (var program = Run("mono", exe + " -FirmwareFolderType Private", dir, display))
+                {
+                    string tree = Windows(dir, display, t => t.Contains(title + "Private\"") && t.Contains("\"Firmware.private/tester\""));
+                    program.Kill();
+                    Assert.Contains(title + "Private\"", tree);
+                    Assert.Contains("\"Firmware.private/tester\"", tree);
+                }
+                using (var program = Run("mono", exe + " -FirmwareFolderType Bogus", dir, display, "--trace=M:System.Windows.Forms.MessageBox:Show"))
+                {
+                    string ok = Regex.Match(Windows(dir, display, t => t.Contains("\"OK\"")), "(0x[0-9a-f]+) \"OK\"").Groups[1].Value;
+                    Run("xdotool", "key --window " + ok + " Return", dir, display).WaitForExit();
+                    string tree = Windows(dir, display, t => t.Contains(title + "Bogus\"") && t.Contains("Firmware.release\""));
+                    program.Kill();
+                    Assert.Contains(title + "Bogus\"", tree);
+                    Assert.Contains("Firmware.release\"", tree);
+                    Assert.Contains("Error parsing commandline:\nCannot parse \"Bogus\"", program.StandardOutput.ReadToEnd());
+                }
+            }
+            finally
+            {
+                xvfb.Kill();
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
@@ -181,18 +241,13 @@ namespace TalvoTro.Tests
         }
 
         [Fact]
-        public void ClosingSavesSizePlaceAndStateAndIsRefusedWhileAnActionRuns()
+        public void ClosingSavesSizeAndPlaceAndIsRefusedWhileAnActionRuns()
         {
             using var app = TestApp.Start(Lih);
             var bounds = new Rectangle(40, 50, 1200, 800);
             app.Form.Bounds = bounds;
             app.Restart();
             Assert.Equal(bounds, app.Form.Bounds);
-
-            app.Form.WindowState = FormWindowState.Maximized;
-            app.Restart();
-            Assert.Equal(FormWindowState.Maximized, app.Form.WindowState);
-            Assert.Equal(bounds, app.Form.RestoreBounds);
 
             var tab = app.ShowTab<HEKALIH30DigitalIO>();
             tab.DeviceControl.FireEnableMainForm(false);

@@ -111,7 +111,11 @@ namespace TalvoTro.DeviceControls
             EmptyTabPage AddTabPage(string title)
             {
                 EmptyTabPage newPage = new EmptyTabPage(title);
+                // Mono selects the first page added and raises SelectedIndexChanged before the
+                // control is in the list; Selected() selects it once all pages are there.
+                tabControl.SelectedIndexChanged -= tabControl_SelectedIndexChanged;
                 tabControl.TabPages.Add(newPage);
+                tabControl.SelectedIndexChanged += tabControl_SelectedIndexChanged;
                 return newPage;
             }
         }

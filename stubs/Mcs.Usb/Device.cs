@@ -18,6 +18,8 @@
 //   Destination=USB,0x01,0x00010002           firmware destination: name,code (hex),version (hex)[,serial]
 //                                             (repeatable; the optional serial is the destination's serial)
 //   R0x8000=0x12345678              register preset: R<hex address>=<hex value> (unwritten registers read 0)
+//   Indexed=0x5F14,0x7,0x5F15,0x9   indexed register preset: while register 0x5F14 holds 0x7, register 0x5F15
+//                                   reads 0x9 (index register,index,register,value; hex; repeatable)
 //   Flash=0x40,0x00340000           flash offset of a destination code (hex,hex); codes without one are not in flash
 //   TargetAddress=0x40,0x1000       register base of a destination's programming interface (default 0)
 //   FlashData=0x00340000,image.bit  flash preset: the file's bytes at that offset (path relative to this file)
@@ -34,6 +36,8 @@
 // A firmware file carries its version as a text line "FirmwareVersion=0x00010003" anywhere in the file
 // (major in the upper 16 bits, minor in the lower 16). An optional line "UsbDeviceId=0xC248" gives the
 // USB device id of an image.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TalvoTro.Tests")]
+
 namespace Mcs.Usb
 {
     using System;
@@ -506,7 +510,12 @@ namespace Mcs.Usb
         public uint ReadRegister(uint address)
         {
             lock (State)
+            {
+                foreach (var parts in Info.GetAll("Indexed"))
+                    if (DeviceInfo.ParseUInt(parts[2]) == address && ReadRegister(DeviceInfo.ParseUInt(parts[0])) == DeviceInfo.ParseUInt(parts[1]))
+                        return DeviceInfo.ParseUInt(parts[3]);
                 return State.Registers.TryGetValue(address, out uint value) ? value : Info.RegisterPreset(address);
+            }
         }
 
         public uint[] ReadRegister(uint address, int count)

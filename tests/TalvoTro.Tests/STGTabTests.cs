@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using Mcs.Usb;
 using TalvoTro.DeviceControls;
 using TalvoTro.UserControls;
 using Xunit;
@@ -79,6 +83,45 @@ namespace TalvoTro.Tests
             Assert.Equal("FF00", F<TextBox>(ch1, "tbAdcOffset").Text);
             TestApp.Click(F<Button>(ch1, "btnStoreAdcOffset"));
             Assert.Equal(0xFF00u, Preconfig("STG-D2", 0x741));
+        }
+
+        [Fact]
+        public void StgBlockListShowsTheFreeChainABlockChainAndTheLinksOfABlock()
+        {
+            using var app = Open("STG-D3", "R0x5F18=5\nR0x5F19=9\nR0x5F1A=3\nR0x5F15=0x800\nIndexed=0x5F14,5,0x5F15,7\nIndexed=0x5F14,7,0x5F15,9\nIndexed=0x5F14,7,0x5F16,5\n");
+            var list = app.ShowTab<StgBlockList>();
+            var blocks = F<Button[]>(list, "buttonArray");
+            Assert.Equal(new[] { "5", "9", "3" }, new[] { F<TextBox>(list, "tbFirstFree").Text, F<TextBox>(list, "tbLastFree").Text, F<TextBox>(list, "tbFreeCount").Text });
+
+            TestApp.Click(F<Button>(list, "btnEmptyBlocks"));
+            Assert.Equal(new[] { 5, 7, 9 }, Enumerable.Range(0, blocks.Length).Where(i => blocks[i].BackColor == Color.Red));
+
+            F<TextBox>(list, "tbShowBlockChannel").Text = "7";
+            TestApp.Click(F<Button>(list, "btnShowBlock"));
+            Assert.Equal(new[] { 7, 9 }, Enumerable.Range(0, blocks.Length).Where(i => blocks[i].BackColor == Color.Red));
+
+            F<TextBox>(list, "tbShowLinkChannel").Text = "7";
+            TestApp.Click(F<Button>(list, "btnShowLinks"));
+            Assert.Equal("9", F<TextBox>(list, "tbShowLinkNext").Text);
+            Assert.Equal("5", F<TextBox>(list, "tbShowLinkPrev").Text);
+            Assert.Empty(app.Messages);
+        }
+
+        [Fact]
+        public void StgBlockListDownloadsTheTestRampToAChannelAndClearsIt()
+        {
+            using var app = Open("STG-D4", "");
+            var list = app.ShowTab<StgBlockList>();
+            F<TextBox>(list, "tbChannel").Text = "1";
+            F<TextBox>(list, "tbDatapoints").Text = "4";
+
+            TestApp.Click(F<Button>(list, "btnDownload"));
+            var data = new List<(int, ulong, STG_DestinationEnumNet)>();
+            TestApp.OnDevice<CStg200xDownloadNet>("STG-D4", d => data.AddRange(d.ChannelData(1)));
+            Assert.Equal(new[] { (0, 1000UL, STG_DestinationEnumNet.si), (100, 1000UL, STG_DestinationEnumNet.si), (200, 1000UL, STG_DestinationEnumNet.si), (300, 1000UL, STG_DestinationEnumNet.si) }, data);
+
+            TestApp.Click(F<Button>(list, "btnClear"));
+            TestApp.OnDevice<CStg200xDownloadNet>("STG-D4", d => Assert.Empty(d.ChannelData(1)));
         }
     }
 }

@@ -209,6 +209,8 @@ namespace TalvoTro.Tests
             if (Form == null)
                 return;
             Field<Panel>("panel1").Enabled = true;
+            // The closed form's device list stops polling, so its arrival/removal handlers don't run later on a pool thread.
+            Field<System.Threading.Timer>(Field<CMcsUsbListNet>("mcsUsbListNet"), "timer").Dispose();
             Form.Close();
             Form.Dispose();
             Pump();

@@ -328,9 +328,9 @@ namespace TalvoTro.DeviceControls
                 EU1ConfigIDsSetButton.Last().UseVisualStyleBackColor = true;
                 // Rows are bound to device registers through registerList so that ReadFromDevice
                 // and the Set button cover them.
-                registerList.AddTextBox(EU1ConfigIDStart.Last(), GetBase() + 0x1c0 + (uint)i, null, EU1ConfigIDsSetButton.Last());
+                registerList.AddTextBox(EU1ConfigIDStart.Last(), GetBase() + 0x1c0 + (uint)i, 16, 8, null, EU1ConfigIDsSetButton.Last());
                 registerList.AddTextBox(EU1ConfigIDCur.Last(), GetBase() + 0x1a0 + (uint)i, null, EU1ConfigIDsSetButton.Last());
-                registerList.AddTextBox(EU1ConfigIDEnd.Last(), GetBase() + 0x1c0 + (uint)i, null, EU1ConfigIDsSetButton.Last());
+                registerList.AddTextBox(EU1ConfigIDEnd.Last(), GetBase() + 0x1c0 + (uint)i, 0, 8, null, EU1ConfigIDsSetButton.Last());
                 EU1TriggerCTRLGB.Controls.Add(EU1ConfigIDsSetButton.Last());
 
                 EU1ConfIDSet2EndCB.Add(new CheckBox());
@@ -814,7 +814,7 @@ namespace TalvoTro.DeviceControls
             {
                 for (int i = 0; i < NumberOfSupportetTrigger; i++)
                 {
-                    TriggerSegmentIDRegisterData[i] = (int)uSBDevice.ReadRegister(RegAddress + 0x30);
+                    TriggerSegmentIDRegisterData[i] = (int)uSBDevice.ReadRegister(RegAddress + 0x30 + (ushort)i);
                 }
             });
             return TriggerSegmentIDRegisterData;

@@ -86,7 +86,7 @@ namespace TalvoTro.Tests
         }
 
         [Fact]
-        public void StgBlockListShowsTheFreeChainABlockChainAndTheLinksOfABlock()
+        public void StgBlockListShowsTheFreeChainABlockChainAndLinksAndDownloadsAndClearsTheTestRamp()
         {
             using var app = Open("STG-D3", "R0x5F18=5\nR0x5F19=9\nR0x5F1A=3\nR0x5F15=0x800\nIndexed=0x5F14,5,0x5F15,7\nIndexed=0x5F14,7,0x5F15,9\nIndexed=0x5F14,7,0x5F16,5\n");
             var list = app.ShowTab<StgBlockList>();
@@ -104,24 +104,44 @@ namespace TalvoTro.Tests
             TestApp.Click(F<Button>(list, "btnShowLinks"));
             Assert.Equal("9", F<TextBox>(list, "tbShowLinkNext").Text);
             Assert.Equal("5", F<TextBox>(list, "tbShowLinkPrev").Text);
-            Assert.Empty(app.Messages);
-        }
 
-        [Fact]
-        public void StgBlockListDownloadsTheTestRampToAChannelAndClearsIt()
-        {
-            using var app = Open("STG-D4", "");
-            var list = app.ShowTab<StgBlockList>();
             F<TextBox>(list, "tbChannel").Text = "1";
             F<TextBox>(list, "tbDatapoints").Text = "4";
 
             TestApp.Click(F<Button>(list, "btnDownload"));
             var data = new List<(int, ulong, STG_DestinationEnumNet)>();
-            TestApp.OnDevice<CStg200xDownloadNet>("STG-D4", d => data.AddRange(d.ChannelData(1)));
+            TestApp.OnDevice<CStg200xDownloadNet>("STG-D3", d => data.AddRange(d.ChannelData(1)));
             Assert.Equal(new[] { (0, 1000UL, STG_DestinationEnumNet.si), (100, 1000UL, STG_DestinationEnumNet.si), (200, 1000UL, STG_DestinationEnumNet.si), (300, 1000UL, STG_DestinationEnumNet.si) }, data);
 
             TestApp.Click(F<Button>(list, "btnClear"));
-            TestApp.OnDevice<CStg200xDownloadNet>("STG-D4", d => Assert.Empty(d.ChannelData(1)));
+            TestApp.OnDevice<CStg200xDownloadNet>("STG-D3", d => Assert.Empty(d.ChannelData(1)));
+        }
+
+        [Fact]
+        public void StgTriggerControlShowsEachTriggerAndSetsLogicAndConfigIds()
+        {
+            using var app = Open("STG-D5", "R0x5120=3\nR0x100=0x00030001\nR0x120=0x5\nR0x124=0x4\nR0x224=0x2\nR0x130=0x11\nR0x131=0x22\nR0x132=0x33\n"
+                + "R0x180=0x2\nR0x1A1=0x9\nR0x1C1=0x80120034\nR0x1C2=0x80000000\n");
+            var tab = app.ShowTab<STGTriggerControl>();
+            Assert.Equal(new[] { 1, 0, 3 }, F<List<ComboBox>>(tab, "EU1TriggerStatusCB").Select(c => c.SelectedIndex));
+            Assert.Equal(new[] { 0, 2, 0 }, F<List<ComboBox>>(tab, "EU2TriggerStatusCB").Select(c => c.SelectedIndex));
+            Assert.Equal(new[] { "11", "22", "33" }, F<List<TextBox>>(tab, "EU1SegmID").Select(t => t.Text));
+            Assert.Equal("is Enabled", F<ComboBox>(tab, "TriggerControlCB").Text);
+            Assert.True(F<List<CheckBox>>(tab, "EU1ConfIDIncrEnCB")[1].Checked);
+            Assert.Equal(new[] { "12", "09", "34" }, new[] { "EU1ConfigIDStart", "EU1ConfigIDCur", "EU1ConfigIDEnd" }.Select(n => F<List<TextBox>>(tab, n)[1].Text));
+            Assert.True(F<List<CheckBox>>(tab, "EU1ConfIDSet2EndCB")[1].Checked);
+
+            F<ComboBox>(tab, "TriggerControlCB").SelectedIndex = 0;
+            Assert.Equal(0x00030000u, TestApp.ReadRegister("STG-D5", 0x100));
+            TestApp.Click(F<List<CheckBox>>(tab, "EU1ConfIDIncrEnCB")[3]);
+            Assert.Equal(0xAu, TestApp.ReadRegister("STG-D5", 0x180));
+            F<List<TextBox>>(tab, "EU1ConfigIDStart")[2].Text = "05";
+            F<List<TextBox>>(tab, "EU1ConfigIDCur")[2].Text = "06";
+            F<List<TextBox>>(tab, "EU1ConfigIDEnd")[2].Text = "07";
+            TestApp.Click(F<List<Button>>(tab, "EU1ConfigIDsSetButton")[2]);
+            Assert.Equal(0x80050007u, TestApp.ReadRegister("STG-D5", 0x1C2));
+            Assert.Equal(6u, TestApp.ReadRegister("STG-D5", 0x1A2));
+            Assert.Empty(app.Messages);
         }
     }
 }

@@ -121,8 +121,8 @@ namespace Mcs.Usb
         public Stg200xTriggerStatusEnumNet[] TiggerStatus { get; }
     }
 
-    // Temperature controller: parameters are kept; the measured value is the setpoint while the regulator
-    // is on, else 0; the outputs read 0.
+    // Temperature controller: parameters are kept; the measured value is the setpoint (tenths of a degree;
+    // the high-resolution value in hundredths) while the regulator is on, else 0; the outputs read 0.
     public class CTcxDeviceNet : CMcsUsbNet
     {
         public CTcxDeviceNet() { }
@@ -159,7 +159,7 @@ namespace Mcs.Usb
 
         public int GetValue(uint channel) { return GetOnOff(channel) != 0 ? GetSetpoint(channel) : 0; }
 
-        public int GetValueHires(uint channel) { return GetValue(channel); }
+        public int GetValueHires(uint channel) { return GetValue(channel) * 10; }
 
         public int GetUOut(uint channel) { return 0; }
 

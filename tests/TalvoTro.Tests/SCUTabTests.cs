@@ -76,5 +76,87 @@ namespace TalvoTro.Tests
             TestApp.OnDevice<CMcsUsbFactoryNet>("SCU-F2", d => d.ReadEepromRegisterPreconfig(0xA840, 0x230, out clockMode, 0, 0));
             Assert.Equal(1u, clockMode);
         }
+
+        [Fact]
+        public void BetaScreenShowsAdcTemperatureAndDacAndSetsPowerStepSizeAndTarget()
+        {
+            using var app = Open("SCU-F3", "R0xA000=0xBE7A\nR0xA400=0x11\nR0xA407=0x400000\nR0xA702=0x8000\nR0xA712=0x20\nR0xA800=0x2\n");
+            var tab = app.ShowTab<BetaScreen>();
+            Assert.Equal(new[] { "0000BE7A", "00000011", "00400000", "400000", "1250.00 mV", "10.000 kOhm", "25.00 °C", "008000", "1250.02 mV", "00000020" },
+                Texts(tab, "tbId", "tbChannel0", "tbChannel7", "tbAdc", "tbAdcVoltage", "tbResistance", "tbTemperature", "tbDacPower", "tbDacVoltage", "tbDacStepSize"));
+
+            F<TextBox>(tab, "tbDacPowerNew").Text = "7000";
+            TestApp.Click(F<Button>(tab, "tbWrite"));
+            Assert.Equal(0x7000u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            TestApp.Click(F<Button>(tab, "tbWriteAtOnce"));
+            Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            Assert.Equal("1093.77 mV", F<TextBox>(tab, "tbDacVoltage").Text);
+            F<TextBox>(tab, "tbDacStepSize").Text = "10";
+            TestApp.Click(F<Button>(tab, "btnDacStepSize"));
+            Assert.Equal(0x10u, TestApp.ReadRegister("SCU-F3", 0xA712));
+            TestApp.Click(F<Button>(tab, "btnDacStepSizePermanent"));
+            Assert.Equal(6u, TestApp.ReadRegister("SCU-F3", 0xA040));
+
+            F<TextBox>(tab, "tbTargetTemp").Text = "25";
+            TestApp.Click(F<Button>(tab, "btnSetTemp"));
+            Assert.Equal(new[] { "10.000 kOhm", "1250.00 mV", "3FFFFF" }, Texts(tab, "tbTargetResistiance", "tbTargetVoltage", "tbTargetAdc"));
+
+            TestApp.WriteRegister("SCU-F3", 0xA407, 0x200000);
+            Assert.True(TestApp.WaitFor(() => F<TextBox>(tab, "tbAdc").Text == "200000"));
+            TestApp.Click(F<CheckBox>(tab, "cbAutoUpdate"));
+            TestApp.WriteRegister("SCU-F3", 0xA407, 0x300000);
+            Assert.False(TestApp.WaitFor(() => F<TextBox>(tab, "tbAdc").Text == "300000", 500));
+
+            F<ComboBox>(tab, "cbHeadstage").SelectedIndex = 1;
+            Assert.Equal("00000002", F<TextBox>(tab, "tbId").Text);
+            Assert.Empty(app.Messages);
+        }
+
+        [Fact]
+        public void BetaScreenReadsSetsAndEnablesTheTcxRegulatorOfTheHeadstage()
+        {
+            using var app = Open("SCU-F4", "");
+            var tab = app.ShowTab<BetaScreen>();
+            F<ComboBox>(tab, "cbHeadstage").SelectedIndex = 2;
+            F<TextBox>(tab, "tbTcxSetpoint").Text = "37.5";
+            F<TextBox>(tab, "tbTcxP").Text = "2";
+            F<TextBox>(tab, "tbTcxI").Text = "0.5";
+            F<TextBox>(tab, "tbTcxMaxP").Text = "3";
+            TestApp.Click(F<Button>(tab, "btnTcxSet"));
+            TestApp.Click(F<CheckBox>(tab, "cbEnableInternalRegulator"));
+
+            TestApp.OnDevice<CTcxDeviceNet>("SCU-F4", d => Assert.Equal(new[] { 375, 2000, 500, 3, 1 }, new[] { d.GetSetpoint(2), d.GetP(2), d.GetI(2), d.GetMaxP(2), d.GetOnOff(2) }));
+            F<TextBox>(tab, "tbTcxSetpoint").Text = "";
+            TestApp.Click(F<Button>(tab, "btnTcxRead"));
+            Assert.Equal(new[] { "37.5", "2.000", "0.500", "3", "37.5", "37.50" }, Texts(tab, "tbTcxSetpoint", "tbTcxP", "tbTcxI", "tbTcxMaxP", "tbTcxTemp", "tbTcxTempHires"));
+        }
+
+        [Fact]
+        public void BetaScreenDownloadsTheSquareWaveRunsItAndSwitchesElectrodes()
+        {
+            using var app = Open("SCU-F5", "");
+            var tab = app.ShowTab<BetaScreen>();
+            F<TextBox>(tab, "tbStgAmplitude").Text = "1";
+            F<TextBox>(tab, "tbStgOffset").Text = "0.5";
+            F<ComboBox>(tab, "cbUnit").SelectedIndex = 1;
+            TestApp.Click(F<Button>(tab, "btnStgDownload"));
+            TestApp.Click(F<CheckBox>(tab, "cbStgRun"));
+            TestApp.Click(F<CheckBox>(tab, "cbStg2S"));
+            TestApp.Click(F<CheckBox>(tab, "cbStg3M"));
+
+            TestApp.OnDevice<CStg200xDownloadNet>("SCU-F5", d =>
+            {
+                Assert.Equal(new[] { (1500, 500UL, STG_DestinationEnumNet.channeldata_voltage), (-500, 500UL, STG_DestinationEnumNet.channeldata_voltage) }, d.ChannelData(0));
+                Assert.Equal(Stg200xTriggerStatusEnumNet.ACTIVE, d.QueryTriggerstatus().TiggerStatus[0]);
+                Assert.Equal(new[] { false, true, false }, new uint[] { 0, 1, 2 }.Select(e => d.GetElectrodeEnable(e, 0)));
+                Assert.Equal(new[] { false, false, true }, new uint[] { 0, 1, 2 }.Select(e => d.GetEnableAmplifierProtectionSwitch(e)));
+                Assert.Equal(ElectrodeDacMuxEnumNet.ELECTRODE_DAC0, d.State.Get<object>("stg:electrodedacmux:1:0", null));
+            });
+            TestApp.Click(F<Button>(tab, "btRefresh"));
+            Assert.True(F<CheckBox>(tab, "cbStgRun").Checked);
+            Assert.True(F<CheckBox>(tab, "cbStg2S").Checked);
+            Assert.False(F<CheckBox>(tab, "cbStg3M").Checked);
+            Assert.Empty(app.Messages);
+        }
     }
 }

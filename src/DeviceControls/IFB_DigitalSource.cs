@@ -31,7 +31,7 @@ namespace TalvoTro.DeviceControls
         private void FirstShown()
         {
             int product = (int)DeviceControl.DeviceConnector.DeviceEntry.DeviceId.IdProduct;
-            Type deviceType = typeof(DigitalSourceGeneral);
+            Type deviceType = typeof(DigitalSourceEnumNet);
             if (product == 0xC541 || product == 0xC544)
                 deviceType = typeof(MEA2100DigitalSourceEnumNet);
             if (product == 0xC248)

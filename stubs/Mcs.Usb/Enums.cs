@@ -148,6 +148,16 @@ namespace Mcs.Usb
         End = 26,
     }
 
+    // The digital sources of the devices of neither family (the general case of the IFB digital targets).
+    public enum DigitalSourceEnumNet
+    {
+        ConstantLow = 0,
+        ConstantHigh = 1,
+        DigitalIn = 2,
+        Trigger = 18,
+        End = 26,
+    }
+
     public enum LIH30_ADC_Channel_EnumNet
     {
     }

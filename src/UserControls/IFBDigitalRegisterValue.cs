@@ -30,7 +30,7 @@ namespace TalvoTro.UserControls
       labelRegisterLabel.Text = label.ToString();
       // Links the read-only text box to this bit's register field so that register-list refreshes
       // update it. The label shows the bit index.
-      registerList.AddTextBox(tbRegisterValue, register, startpos, length, formatDelegate, null, null, true, preFromDelegate, new List<uint>() { register, (uint)target });
+      registerList.AddTextBox(tbRegisterValue, register, startpos, length, formatDelegate, null, null, true, target > -1 ? preFromDelegate : null, new List<uint>() { register, (uint)target });
     }
   }
 }

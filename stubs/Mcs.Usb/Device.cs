@@ -18,6 +18,8 @@
 //   Destination=USB,0x01,0x00010002           firmware destination: name,code (hex),version (hex)[,serial]
 //                                             (repeatable; the optional serial is the destination's serial)
 //   R0x8000=0x12345678              register preset: R<hex address>=<hex value> (unwritten registers read 0)
+//   DigitalMux=0x540                digital source multiplexer at this register (hex): write <source> << 16 | <target>
+//                                   there; write <target> to the next register (+4) to read its source back above it
 //   Flash=0x40,0x00340000           flash offset of a destination code (hex,hex); codes without one are not in flash
 //   TargetAddress=0x40,0x1000       register base of a destination's programming interface (default 0)
 //   FlashData=0x00340000,image.bit  flash preset: the file's bytes at that offset (path relative to this file)
@@ -520,7 +522,16 @@ namespace Mcs.Usb
         public void WriteRegister(uint address, uint value)
         {
             lock (State)
+            {
                 State.Registers[address] = value;
+                // The digital source multiplexer: a write to its base sets the source (upper 16 bits) of the target
+                // the lower 16 bits select; a selector written to base+4 reads that target's source back above it.
+                string mux = Info.Get("DigitalMux");
+                if (mux != null && address == DeviceInfo.ParseUInt(mux))
+                    State.Set("mux:" + (value & 0xFFFF), value >> 16);
+                if (mux != null && address == DeviceInfo.ParseUInt(mux) + 4)
+                    State.Registers[address] = State.Get("mux:" + (value & 0xFFFF), 0u) << 16 | (value & 0xFFFF);
+            }
         }
 
         public void WriteEepromRegisterPreconfig(uint baseAddress, uint register, uint value)

@@ -49,6 +49,7 @@ namespace TalvoTro.DeviceControls
                 Controls.Add(groupBox);
                 groupBox.FirstShown(registerList, IFBDigital.GetDigitalSourceName, target, IFBDigital.PrepareForReadSource);
                 y += groupBox.Height;
+                Width = groupBox.Right;
             }
             Height = y;
         }

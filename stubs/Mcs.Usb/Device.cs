@@ -503,24 +503,51 @@ namespace Mcs.Usb
             return (byte)Info.GetUInt("Configurations", 1);
         }
 
+        // The LIH 3 UART through registers: each word written to 0x8080 is sent, and what is sent comes back
+        // to be received there, a character a read (0 when nothing is left; a block read of 0x8080 reads it
+        // again and again). 0x8082 reads the receive FIFO status (bit 1 = empty) and writing bit 0 to it empties
+        // the FIFO; 0x8081, the transmit FIFO, reads empty. Shared with CLIH3DeviceNet's UART calls.
+        internal const uint UartData = 0x8080, UartTxStatus = 0x8081, UartRxStatus = 0x8082;
+        internal const string UartKey = "lih3:uart";
+
         public uint ReadRegister(uint address)
         {
             lock (State)
+            {
+                if (address == UartData || address == UartTxStatus || address == UartRxStatus)
+                {
+                    string received = State.Get(UartKey, "");
+                    if (address != UartData)
+                        return address == UartTxStatus || received.Length == 0 ? 2u : 0u;
+                    State.Set(UartKey, received.Length > 0 ? received.Substring(1) : "");
+                    return received.Length > 0 ? received[0] : 0u;
+                }
                 return State.Registers.TryGetValue(address, out uint value) ? value : Info.RegisterPreset(address);
+            }
         }
 
         public uint[] ReadRegister(uint address, int count)
         {
             var result = new uint[count];
             for (int i = 0; i < count; i++)
-                result[i] = ReadRegister(address + (uint)i);
+                result[i] = ReadRegister(address == UartData ? address : address + (uint)i);
             return result;
         }
 
         public void WriteRegister(uint address, uint value)
         {
             lock (State)
-                State.Registers[address] = value;
+            {
+                if (address == UartData)
+                    State.Set(UartKey, State.Get(UartKey, "") + (char)value);
+                else if (address == UartRxStatus)
+                {
+                    if ((value & 1) != 0)
+                        State.Set(UartKey, "");
+                }
+                else
+                    State.Registers[address] = value;
+            }
         }
 
         public void WriteEepromRegisterPreconfig(uint baseAddress, uint register, uint value)

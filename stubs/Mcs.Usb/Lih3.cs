@@ -77,8 +77,8 @@ namespace Mcs.Usb
         {
             lock (State)
             {
-                string data = State.Get("lih3:uart", "");
-                State.Set("lih3:uart", "");
+                string data = State.Get(UartKey, "");
+                State.Set(UartKey, "");
                 return data;
             }
         }
@@ -86,7 +86,7 @@ namespace Mcs.Usb
         public void WriteUARTData(string data)
         {
             lock (State)
-                State.Set("lih3:uart", State.Get("lih3:uart", "") + data);
+                State.Set(UartKey, State.Get(UartKey, "") + data);
         }
 
         public void GetAudioOutDacParameter(ref uint frequency, ref uint amplification)

@@ -204,6 +204,13 @@ namespace TalvoTro.Tests
             OnDevice<CMcsUsbNet>(serial, d => d.WriteRegister(address, value));
         }
 
+        /// <summary>A value the stand-in keeps for a device under this key (its per-device store), or null.</summary>
+        public static object Kept(string serial, string key)
+        {
+            var state = typeof(CMcsUsbNet).Assembly.GetType("Mcs.Usb.DeviceState").GetMethod("For").Invoke(null, new object[] { serial });
+            return state.GetType().GetMethod("Get").MakeGenericMethod(typeof(object)).Invoke(state, new object[] { key, null });
+        }
+
         void CloseForm()
         {
             if (Form == null)

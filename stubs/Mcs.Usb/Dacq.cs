@@ -14,6 +14,7 @@ namespace Mcs.Usb
         int frameCounter;
         int checksumChannels, timestampChannels;
         internal int framesPerCallback = 1;
+        internal uint loopDevice;
 
         public event OnChannelData ChannelDataEvent;
 
@@ -54,25 +55,55 @@ namespace Mcs.Usb
             this.timestampChannels = (int)timestampChannels;
         }
 
-        // The words of one block: the selected data words per frame (set by SetSelectedData), else the layout's.
+        // The words of one frame: the selected data words (set by SetSelectedData), else the layout's of the
+        // virtual device given to StartLoop.
         internal int WordsPerFrame()
         {
-            Layout(0, out int a, out int d, out int c, out int t, out int inBlock);
+            Layout(loopDevice, out int a, out int d, out int c, out int t, out int inBlock);
             return Math.Max(1, State.Get("dacq:selectedwords", inBlock));
         }
 
-        // Generated frames: word w of frame f is (f + w) masked to the word size.
+        // Generated frames, counted from the start of the acquisition: frame n ends with the layout's checksum
+        // words (low, high 16 bits of the sum of the frame's other words) and then its timestamp words
+        // (n low, high); every other word w is (n + w) & 0xFFFF. The checksum of the frames listed in the
+        // devices file's BadChecksumFrames is sent one too high.
         uint[] ReadFrames(int frames, ref int sizeRet)
         {
             int words = WordsPerFrame();
+            Layout(loopDevice, out int a, out int d, out int c, out int t, out int inBlock);
+            if (c + t > words)
+                c = t = 0;
+            var bad = Info.GetAll("BadChecksumFrames").SelectMany(p => p).Select(p => (int)DeviceInfo.ParseUInt(p)).ToList();
             frames = Math.Max(0, frames);
             var data = new uint[frames * words];
             int first = Interlocked.Add(ref frameCounter, frames) - frames;
             for (int f = 0; f < frames; f++)
-                for (int w = 0; w < words; w++)
-                    data[f * words + w] = (uint)(first + f + w);
+            {
+                int n = first + f, at = f * words + words - c - t;
+                for (int w = 0; w < words - c - t; w++)
+                    data[f * words + w] = (uint)(n + w) & 0xFFFF;
+                for (int w = 0; w < t; w++)
+                    data[at + c + w] = (uint)(n >> (16 * w)) & 0xFFFF;
+                uint sum = Checksum(data, f * words, words, c, t) + (bad.Contains(n) ? 1u : 0u);
+                for (int w = 0; w < c; w++)
+                    data[at + w] = (sum >> (16 * w)) & 0xFFFF;
+                // The check ChannelBlock_SetCheckChecksum asks for: the checksum words against the frame's sum.
+                int c2 = checksumChannels, t2 = timestampChannels, sent = f * words + words - c2 - t2;
+                if (c2 > 0 && c2 + t2 <= words && Checksum(data, f * words, words, c2, t2) != (data[sent] | (c2 > 1 ? data[sent + 1] << 16 : 0)))
+                    ErrorEvent?.Invoke("Checksum error in frame " + n, 0);
+            }
             sizeRet = data.Length;
             return data;
+        }
+
+        // The sum of a frame's words but its c checksum words, which stand before its t timestamp words.
+        static uint Checksum(uint[] data, int at, int words, int c, int t)
+        {
+            uint sum = 0;
+            for (int w = 0; w < words; w++)
+                if (w < words - c - t || w >= words - t)
+                    sum += data[at + w];
+            return sum;
         }
 
         public ushort[] ChannelBlock_ReadFramesUI16(int handle, int frames, ref int sizeRet)
@@ -141,7 +172,7 @@ namespace Mcs.Usb
 
         public void SendStartDacq(int mask)
         {
-            int samplerate = Math.Max(1, GetSamplerate(0));
+            int samplerate = Math.Max(1, GetSamplerate(loopDevice));
             framesPerCallback = Math.Max(1, samplesPerCallback > 0 ? samplesPerCallback : samplerate / 5);
             StartStreaming((int)Math.Max(10L, framesPerCallback * 1000L / samplerate));
         }
@@ -153,6 +184,7 @@ namespace Mcs.Usb
 
         public void StartLoop(int a, int b, int c, int d, uint virtualDevice)
         {
+            loopDevice = virtualDevice;
         }
 
         public void StopLoop()
@@ -255,11 +287,12 @@ namespace Mcs.Usb
             return 10000;
         }
 
-        // resolution * 10^exponent volts per digit: the range over 16 bits, in nanovolts.
+        // resolution / 10^exponent volts per digit (the caller shows resolution / 10^(exponent - 6) microvolts):
+        // the range over 16 bits, in nanovolts.
         public void GetResolutionPerDigit(uint virtualDevice, DacqGroupChannelEnumNet group, ref int resolution, ref int exponent)
         {
             resolution = (int)(GetVoltageRangeInMicroVolt(virtualDevice) * 2000L / 65536);
-            exponent = -9;
+            exponent = 9;
         }
 
         public void SetSelectedData(int channelsInBlock, int queueSize, int threshold, SampleSizeNet sampleSize, SampleDstSizeNet sampleDstSize, int channelsInBlockTotal)

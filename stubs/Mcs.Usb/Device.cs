@@ -27,6 +27,7 @@
 //   AnalogChannels=8                analog (STG / LED) channels (default 8)
 //   Triggers=4                      STG triggers (default 4)
 //   AdcChannels=32                  hardware ADC channels of a data acquisition device (default 32)
+//   BadChecksumFrames=3,7           data acquisition frames (counted from the start) sent with a wrong checksum
 // Writes (registers, offsets, settings, flash, firmware versions ...) are kept per serial number for the
 // life of the process.
 //

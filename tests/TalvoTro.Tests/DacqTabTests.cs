@@ -1,7 +1,10 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using TalvoTro.DeviceControls;
+using TalvoTro.UserControls;
 using Xunit;
 
 namespace TalvoTro.Tests
@@ -54,6 +57,52 @@ namespace TalvoTro.Tests
             Assert.False(Get<CheckBox>(tab, "cBStreamSource9").Visible);
             TestApp.Click(Get<CheckBox>(tab, "cBStreamSource13"));
             Assert.Equal(0x2800u, TestApp.ReadRegister("CSO-T2", 0x8500));
+        }
+
+        [Fact]
+        public void UsbDacqReceivesFramesListsChecksumErrorsWritesTheFileAndKeepsTheSettings()
+        {
+            using var app = TestApp.Start("[DACQ-T1]\nProduct=0xC541\nBadChecksumFrames=3\n");
+            app.SelectDevice("DACQ-T1");
+            var tab = app.ShowTab<UsbDacq>();
+            string file = Path.Combine(app.Dir, "dump.dat");
+            Get<TextBox>(tab, "tbSamplerate").Text = "1000";
+            Get<TextBox>(tab, "tbAnalog1Channels").Text = "4";
+            Get<CheckBox>(tab, "cbChecksum").Checked = true;
+            Get<CheckBox>(tab, "cbTimestamp").Checked = true;
+            Get<CheckBox>(tab, "checkBoxWriteToFile").Checked = true;
+            app.OnNextDialog(form =>
+            {
+                var dialog = TestApp.Field<FileDialog>(form, "owner");
+                TestApp.Field<ComboBox>(dialog, "fileNameComboBox").Text = file;
+                TestApp.Field<Button>(dialog, "openSaveButton").PerformClick();
+            });
+            TestApp.Click(Get<Button>(tab, "btnFileSelect"));
+            Assert.Equal(file, Get<TextBox>(tab, "tbFileName").Text);
+
+            // 4 analog, 2 checksum and 2 timestamp channels; 200 frames every 200 ms; frame 3 has a wrong checksum.
+            TestApp.Click(Get<Button>(tab, "btnStart"));
+            Assert.Equal(("Stop", "8"), (Get<Button>(tab, "btnStart").Text, Get<TextBox>(tab, "tbChannelLayoutChannelsInBlock").Text));
+            Assert.True(TestApp.WaitFor(() => int.Parse("0" + Get<TextBox>(tab, "tbCallbacks").Text) >= 2));
+            Assert.StartsWith("0000 0001 0002 0003 0004 0005 0006 0007" + Environment.NewLine, Get<TextBox>(tab, "tbDataView").Text);
+            Assert.NotEqual("0", Get<TextBox>(tab, "tbDatapointsReceived").Text);
+            TestApp.Click(Get<Button>(tab, "btnStart"));
+            Assert.Equal("Start", Get<Button>(tab, "btnStart").Text);
+            Assert.Equal(new[] { "Checksum error in frame 3" }, Get<ListBox>(tab, "listBoxErrors").Items.Cast<string>());
+            Assert.Equal("1", Get<TextBox>(tab, "tbErrorCount").Text);
+
+            // The file holds whole frames of 16-bit words: data, checksum (low, high), timestamp (low, high).
+            var bytes = File.ReadAllBytes(file);
+            var words = Enumerable.Range(0, bytes.Length / 2).Select(i => BitConverter.ToUInt16(bytes, 2 * i)).ToArray();
+            Assert.True(bytes.Length >= 2 * 200 * 16 && bytes.Length % 16 == 0);
+            Assert.Equal(new ushort[] { 0, 1, 2, 3, 6, 0, 0, 0, 1, 2, 3, 4, 11, 0, 1, 0 }, words.Take(16));
+            Assert.Equal(new ushort[] { 3, 4, 5, 6, 22, 0, 3, 0 }, words.Skip(24).Take(8));
+
+            app.Restart();
+            app.SelectDevice("DACQ-T1");
+            tab = app.ShowTab<UsbDacq>();
+            Assert.Equal(("1000", "4", file), (Get<TextBox>(tab, "tbSamplerate").Text, Get<TextBox>(tab, "tbAnalog1Channels").Text, Get<TextBox>(tab, "tbFileName").Text));
+            Assert.True(Get<CheckBox>(tab, "cbChecksum").Checked && Get<CheckBox>(tab, "cbTimestamp").Checked && Get<CheckBox>(tab, "checkBoxWriteToFile").Checked);
         }
     }
 }

@@ -25,6 +25,7 @@ namespace TalvoTro.Tests
         readonly HashSet<Form> handled = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 50 };
         readonly string oldDirectory = Environment.CurrentDirectory;
+        readonly System.Threading.SynchronizationContext oldContext = System.Threading.SynchronizationContext.Current;
 
         TestApp(string devices, Action<string> prepare)
         {
@@ -42,6 +43,8 @@ namespace TalvoTro.Tests
             Environment.SetEnvironmentVariable("USERNAME", "tester");
             Environment.CurrentDirectory = Dir;
             prepare?.Invoke(Dir);
+            // As the program's message loop does: the device list's events come on this thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             timer.Tick += (s, e) => AnswerModalForms();
             timer.Start();
         }
@@ -216,6 +219,10 @@ namespace TalvoTro.Tests
             if (Form == null)
                 return;
             Field<Panel>("panel1").Enabled = true;
+            // The closed form no longer hears of devices coming or going (its device list keeps polling).
+            var handler = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceArrival -= handler;
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceRemoval -= handler;
             Form.Close();
             Form.Dispose();
             Pump();
@@ -228,6 +235,7 @@ namespace TalvoTro.Tests
             timer.Stop();
             timer.Dispose();
             Environment.CurrentDirectory = oldDirectory;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }

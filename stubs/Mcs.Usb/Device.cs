@@ -21,6 +21,9 @@
 //   Flash=0x40,0x00340000           flash offset of a destination code (hex,hex); codes without one are not in flash
 //   TargetAddress=0x40,0x1000       register base of a destination's programming interface (default 0)
 //   FlashData=0x00340000,image.bit  flash preset: the file's bytes at that offset (path relative to this file)
+//   FlashChip=0x30,0xEF401800[,0x01810000]  SPI flash chip behind the programming registers at 0x30 (a destination's
+//                                   TargetAddress + 0x30): its id word(s); it keeps its status and configuration
+//                                   registers and erases the flash (see FlashChip in Factory.cs)
 //   MultibootImage=0,ImageA         image id of multiboot slot 0 (zero-based; default empty)
 //   Preconfig=0xC040,0x3,0x1234     EEPROM register preconfig preset: base,register,value (hex)
 //   Eeprom=DigitalIND,0x00,48656C6C6F   EEPROM page preset: bus,start address,bytes as hex digits (unset bytes 0xFF)
@@ -506,7 +509,11 @@ namespace Mcs.Usb
         public uint ReadRegister(uint address)
         {
             lock (State)
+            {
+                if (FlashChip.Read(Info, State, address, out uint word))
+                    return word;
                 return State.Registers.TryGetValue(address, out uint value) ? value : Info.RegisterPreset(address);
+            }
         }
 
         public uint[] ReadRegister(uint address, int count)
@@ -520,7 +527,10 @@ namespace Mcs.Usb
         public void WriteRegister(uint address, uint value)
         {
             lock (State)
+            {
                 State.Registers[address] = value;
+                FlashChip.Write(Info, State, address, value);
+            }
         }
 
         public void WriteEepromRegisterPreconfig(uint baseAddress, uint register, uint value)

@@ -4,6 +4,7 @@
 namespace Mcs.Usb
 {
     using System;
+    using System.Collections.Generic;
     using System.Globalization;
     using System.IO;
     using System.Linq;
@@ -281,7 +282,7 @@ namespace Mcs.Usb
                 state.Set("version:" + (int)destination, version);
             }
             int slot = ((int)destination & (int)CFirmwareDestinationNet.CFIRMW_ALTERA_MULTIBOOT) >> 12;
-            if (slot > 0)
+            if (slot > 0 && ((int)destination & 0xFF) >= 0x40)
                 state.Set("multiboot:" + (slot - 1), ImageId(data));
             statusChange?.Invoke("Verifying...");
             progress?.Invoke(75);
@@ -316,6 +317,73 @@ namespace Mcs.Usb
             if (image != null && offset < image.Length)
                 Array.Copy(image, offset, result, 0, Math.Min(length, image.Length - offset));
             return result;
+        }
+    }
+
+    // The SPI flash chip of a devices-file key FlashChip, behind the programming registers at its base:
+    // +0x00 instruction (write) / status (read), +0x04 address, +0x08 data. Instructions: 0x1009F reads the
+    // id words (status bit 0x400: one word only), 0x05 the status byte (low byte of +0x00), 0x01 writes it
+    // (data bits 24..31), 0x65 / 0x71 read / write the configuration register at the address, 0xC7 / 0xC4
+    // erase the flash, 0xD8 / 0xDC the 64 KiB sector at the address, 0x1FF clears the data words to read.
+    internal static class FlashChip
+    {
+        static string[] Find(DeviceInfo info, uint address)
+        {
+            return info.GetAll("FlashChip").FirstOrDefault(parts => DeviceInfo.ParseUInt(parts[0]) == address);
+        }
+
+        public static void Write(DeviceInfo info, DeviceState state, uint address, uint value)
+        {
+            string[] chip = Find(info, address);
+            if (chip == null)
+                return;
+            var words = state.Get("flashwords:" + address, new Queue<uint>());
+            state.Set("flashwords:" + address, words);
+            uint data = state.Registers.TryGetValue(address + 8, out uint written) ? written : 0;
+            uint register = state.Registers.TryGetValue(address + 4, out uint at) ? at : 0;
+            state.LoadFlashPresets(info);
+            switch (value)
+            {
+                case 0x1009F:
+                    for (int i = 1; i < chip.Length; i++)
+                        words.Enqueue(DeviceInfo.ParseUInt(chip[i]));
+                    state.Registers[address] = chip.Length > 2 ? value : value | 0x400;
+                    break;
+                case 0x05:
+                    state.Registers[address] = state.Get("flashstatus:" + address, 0u);
+                    break;
+                case 0x01:
+                    state.Set("flashstatus:" + address, data >> 24);
+                    break;
+                case 0x65:
+                    words.Enqueue(state.Get("flashconfig:" + address + ":" + register, 0u));
+                    break;
+                case 0x71:
+                    state.Set("flashconfig:" + address + ":" + register, data >> 24);
+                    break;
+                case 0xC7:
+                case 0xC4:
+                    state.FlashPages.Clear();
+                    break;
+                case 0xD8:
+                case 0xDC:
+                    state.FlashPages.Remove(register / DeviceState.FlashPageSize);
+                    break;
+                case 0x1FF:
+                    words.Clear();
+                    break;
+            }
+        }
+
+        // The next data word the chip gave to read, if any.
+        public static bool Read(DeviceInfo info, DeviceState state, uint address, out uint value)
+        {
+            value = 0;
+            var words = Find(info, address - 8) == null ? null : state.Get<Queue<uint>>("flashwords:" + (address - 8), null);
+            if (words == null || words.Count == 0)
+                return false;
+            value = words.Dequeue();
+            return true;
         }
     }
 }

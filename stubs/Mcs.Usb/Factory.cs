@@ -1,5 +1,6 @@
 // Stand-in for the driver library Mcs.Usb, written from the program's calls (not from the real library):
-// firmware versions and files, firmware update, flash blocks, EEPROM register preconfig, multiboot image ids.
+// firmware versions and files, firmware update, flash blocks, the flash chip behind the programming
+// registers, EEPROM register preconfig, multiboot image ids.
 // A firmware file carries its version as the text line "FirmwareVersion=0x00010003" (see Device.cs).
 namespace Mcs.Usb
 {

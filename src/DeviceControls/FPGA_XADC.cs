@@ -77,8 +77,8 @@ namespace TalvoTro.DeviceControls
             // The address field covers bits 0 to 7 of its register. The data field covers bits 0
             // to 15 of its register. Both fields use hex in both directions, and each is written
             // from its own Set button.
-            registerList.AddTextBox(tbAdcAddress, XADC_ADDR_REGISTER, 0, 7, FormatFunction.Hex, btnAdcSetAddress, ParseFunction.Hex);
-            registerList.AddTextBox(tbAdcData, XADC_DATA_REGISTER, 0, 15, FormatFunction.Hex, btnAdcSetData, ParseFunction.Hex);
+            registerList.AddTextBox(tbAdcAddress, XADC_ADDR_REGISTER, 0, 8, FormatFunction.Hex, btnAdcSetAddress, ParseFunction.Hex);
+            registerList.AddTextBox(tbAdcData, XADC_DATA_REGISTER, 0, 16, FormatFunction.Hex, btnAdcSetData, ParseFunction.Hex);
 
             registerList.AddButton(btnXadcReset, XADC_RESET_REGISTER);
 

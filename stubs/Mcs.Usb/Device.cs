@@ -24,6 +24,7 @@
 //   MultibootImage=0,ImageA         image id of multiboot slot 0 (zero-based; default empty)
 //   Preconfig=0xC040,0x3,0x1234     EEPROM register preconfig preset: base,register,value (hex)
 //   Eeprom=DigitalIND,0x00,48656C6C6F   EEPROM page preset: bus,start address,bytes as hex digits (unset bytes 0xFF)
+//   Eeprom=0x01,0x0000,C0B4             EEPROM preset of a destination code (hex), read by DownloadFirmware
 //   AnalogChannels=8                analog (STG / LED) channels (default 8)
 //   Triggers=4                      STG triggers (default 4)
 //   AdcChannels=32                  hardware ADC channels of a data acquisition device (default 32)

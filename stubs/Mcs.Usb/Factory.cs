@@ -303,7 +303,7 @@ namespace Mcs.Usb
             return result.ToString();
         }
 
-        // Bytes of the image last written to the destination (or of its flash); 0xFF past the end.
+        // Bytes of the image last written to the destination (or of its flash, or its EEPROM presets); 0xFF past the end.
         public byte[] DownloadFirmware(CFirmwareDestinationNet destination, uint offset, uint length)
         {
             byte[] image = State.Get<byte[]>("image:" + (int)destination, null);
@@ -315,6 +315,20 @@ namespace Mcs.Usb
             var result = Enumerable.Repeat((byte)0xFF, (int)length).ToArray();
             if (image != null && offset < image.Length)
                 Array.Copy(image, offset, result, 0, Math.Min(length, image.Length - offset));
+            // With no image written, the EEPROM bytes the devices file presets for this destination code
+            // (Eeprom=0x01,start,hexbytes).
+            foreach (var parts in image == null ? Info.GetAll("Eeprom") : Enumerable.Empty<string[]>())
+            {
+                if (!parts[0].StartsWith("0x", StringComparison.OrdinalIgnoreCase) || DeviceInfo.ParseUInt(parts[0]) != (uint)destination)
+                    continue;
+                uint start = DeviceInfo.ParseUInt(parts[1]);
+                for (int i = 0; i + 1 < parts[2].Length; i += 2)
+                {
+                    long pos = start + i / 2 - (long)offset;
+                    if (pos >= 0 && pos < length)
+                        result[pos] = Convert.ToByte(parts[2].Substring(i, 2), 16);
+                }
+            }
             return result;
         }
     }

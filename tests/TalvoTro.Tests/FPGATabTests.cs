@@ -40,16 +40,19 @@ namespace TalvoTro.Tests
         }
 
         [Fact]
-        public void CypressEepromReadWritesTheChosenSizeIntoTheFile()
+        public void CypressEepromReadWritesTheChosenSizeAtTheChosenAddressIntoTheFile()
         {
-            using var app = TestApp.Start("[EE-1]\nProduct=0xCA00\nBcd=0x0100\n");
+            using var app = TestApp.Start("[EE-1]\nProduct=0xCA00\nBcd=0x0100\nEeprom=0x02,0x0000,C2470511\nEeprom=0x02,0x1FFE,AA55\nEeprom=0x01,0x0000,00\n");
             app.SelectDevice("EE-1");
             var tab = app.ShowTab<CypressEeprom>();
-            F<ComboBox>(tab, "cbEepromSize").SelectedIndex = 1;
+            F<ComboBox>(tab, "cbEepromSize").SelectedIndex = 0;
+            F<TextBox>(tab, "tbEepromAddress").Text = "2";
             F<TextBox>(tab, "tbFileName").Text = "dump.bin";
             TestApp.Click(F<Button>(tab, "btnRead"));
-            var data = File.ReadAllBytes(Path.Combine(app.Dir, "dump.bin"));
-            Assert.Equal(32768, data.Length);
+            var expected = Enumerable.Repeat((byte)0xFF, 8192).ToArray();
+            new byte[] { 0xC2, 0x47, 0x05, 0x11 }.CopyTo(expected, 0);
+            new byte[] { 0xAA, 0x55 }.CopyTo(expected, 0x1FFE);
+            Assert.Equal(expected, File.ReadAllBytes(Path.Combine(app.Dir, "dump.bin")));
         }
     }
 }

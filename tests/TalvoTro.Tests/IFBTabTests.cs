@@ -93,12 +93,12 @@ namespace TalvoTro.Tests
             Assert.Equal("0.00 mA", F<TextBox>(tab, "tbOffsetCh3").Text);
             Assert.Equal("1.0000000", F<TextBox>(tab, "tbGainCh5").Text);
 
+            TestApp.Click(F<CheckBox>(tab, "cbMonitorCh4UpperLimit"));
             F<TextBox>(tab, "tbMonitorCh0LowerLimit").Text = "1000 mA";
             F<TextBox>(tab, "tbMonitorCh4UpperLimit").Text = "4.4 V";
             F<TextBox>(tab, "tbMonitorCh3UpperLimit").Text = "1875";
             F<TextBox>(tab, "tbOffsetCh3").Text = "2500";
             F<TextBox>(tab, "tbGainCh5").Text = "1.5";
-            TestApp.Click(F<CheckBox>(tab, "cbMonitorCh4UpperLimit"));
             TestApp.Click(F<Button>(tab, "btnMonitorSetLimitOffsetGain"));
             Assert.Equal(0x080000u, TestApp.ReadRegister("MON-1", 0xD70));
             Assert.Equal(0xC0400000u, TestApp.ReadRegister("MON-1", 0xD7C));

@@ -53,9 +53,9 @@ namespace TalvoTro.Tests
         public void DspShowsAndSetsItsBitsAndReadsTheMailbox()
         {
             // Base 0x400: POR and reset status on, boot mode 5, power on, I2Cb on, last written
-            // register 0x20, groups 0 and 3 with some segments, 64 channels, mailbox words at 0x1020.
+            // register 0x20, groups 0 and 3 with some segments, 64 channels, mailbox words at 0x1040.
             using var app = TestApp.Start("[DSP-1]\nProduct=0xC541\nBcd=0x0100\nR0x420=0x00050500\nR0x421=0x1\nR0x438=0x2\nR0x428=0x20\n"
-                                        + "R0x480=0x8001\nR0x483=0x10\nR0x418=0x40\nR0x1020=0xDEADBEEF\nR0x109C=0x12345678\n");
+                                        + "R0x480=0x8001\nR0x483=0x10\nR0x418=0x40\nR0x1040=0xDEADBEEF\nR0x10BC=0x12345678\n");
             app.SelectDevice("DSP-1");
             var tab = app.ShowTab<DSP>();
             Assert.Equal(new[] { true, false, true, false, false, false, false, true, true },
@@ -73,6 +73,7 @@ namespace TalvoTro.Tests
             Assert.Equal(0x00001700u, TestApp.ReadRegister("DSP-1", 0x420));
             Assert.Equal(3u, TestApp.ReadRegister("DSP-1", 0x438));
 
+            F<TextBox>(tab, "MailboxStartReadAddress").Text = "40";
             TestApp.Click(F<Button>(tab, "bReadMailbox"));
             var words = F<TextBox>(tab, "tBMailboxContent").Text.Split(' ');
             Assert.Equal(new[] { "DEADBEEF", "00000000", "12345678" }, new[] { words[0], words[1], words[31] });

@@ -209,6 +209,10 @@ namespace TalvoTro.Tests
             if (Form == null)
                 return;
             Field<Panel>("panel1").Enabled = true;
+            // The closed form no longer follows the devices file (the next test writes its own).
+            var deviceChange = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceArrival -= deviceChange;
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceRemoval -= deviceChange;
             Form.Close();
             Form.Dispose();
             Pump();

@@ -25,6 +25,7 @@ namespace TalvoTro.Tests
         readonly HashSet<Form> handled = new HashSet<Form>();
         readonly Timer timer = new Timer { Interval = 50 };
         readonly string oldDirectory = Environment.CurrentDirectory;
+        readonly System.Threading.SynchronizationContext oldContext = System.Threading.SynchronizationContext.Current;
 
         TestApp(string devices, Action<string> prepare)
         {
@@ -42,6 +43,8 @@ namespace TalvoTro.Tests
             Environment.SetEnvironmentVariable("USERNAME", "tester");
             Environment.CurrentDirectory = Dir;
             prepare?.Invoke(Dir);
+            // As the program's message loop does: the device list's events come on this thread.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             timer.Tick += (s, e) => AnswerModalForms();
             timer.Start();
         }
@@ -204,15 +207,22 @@ namespace TalvoTro.Tests
             OnDevice<CMcsUsbNet>(serial, d => d.WriteRegister(address, value));
         }
 
+        /// <summary>A value the stand-in keeps for a device under this key (its per-device store), or null.</summary>
+        public static object Kept(string serial, string key)
+        {
+            var state = typeof(CMcsUsbNet).Assembly.GetType("Mcs.Usb.DeviceState").GetMethod("For").Invoke(null, new object[] { serial });
+            return state.GetType().GetMethod("Get").MakeGenericMethod(typeof(object)).Invoke(state, new object[] { key, null });
+        }
+
         void CloseForm()
         {
             if (Form == null)
                 return;
             Field<Panel>("panel1").Enabled = true;
-            // The closed form no longer follows the devices file (the next test writes its own).
-            var deviceChange = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
-            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceArrival -= deviceChange;
-            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceRemoval -= deviceChange;
+            // The closed form no longer hears of devices coming or going (its device list keeps polling).
+            var handler = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceArrival -= handler;
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceRemoval -= handler;
             Form.Close();
             Form.Dispose();
             Pump();
@@ -225,6 +235,7 @@ namespace TalvoTro.Tests
             timer.Stop();
             timer.Dispose();
             Environment.CurrentDirectory = oldDirectory;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(oldContext);
             try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
     }

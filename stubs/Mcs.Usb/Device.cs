@@ -20,15 +20,22 @@
 //   R0x8000=0x12345678              register preset: R<hex address>=<hex value> (unwritten registers read 0)
 //   Indexed=0x5F14,0x7,0x5F15,0x9   indexed register preset: while register 0x5F14 holds 0x7, register 0x5F15
 //                                   reads 0x9 (index register,index,register,value; hex; repeatable)
+//   DigitalMux=0x540                digital source multiplexer at this register (hex): write <source> << 16 | <target>
+//                                   there; write <target> to the next register (+4) to read its source back above it
 //   Flash=0x40,0x00340000           flash offset of a destination code (hex,hex); codes without one are not in flash
 //   TargetAddress=0x40,0x1000       register base of a destination's programming interface (default 0)
 //   FlashData=0x00340000,image.bit  flash preset: the file's bytes at that offset (path relative to this file)
+//   FlashChip=0x30,0xEF401800[,0x01810000]  SPI flash chip behind the programming registers at 0x30 (a destination's
+//                                   TargetAddress + 0x30): its id word(s); it keeps its status and configuration
+//                                   registers and erases the flash (see FlashChip in Factory.cs)
 //   MultibootImage=0,ImageA         image id of multiboot slot 0 (zero-based; default empty)
 //   Preconfig=0xC040,0x3,0x1234     EEPROM register preconfig preset: base,register,value (hex)
 //   Eeprom=DigitalIND,0x00,48656C6C6F   EEPROM page preset: bus,start address,bytes as hex digits (unset bytes 0xFF)
+//   Eeprom=0x01,0x0000,C0B4             EEPROM preset of a destination code (hex), read by DownloadFirmware
 //   AnalogChannels=8                analog (STG / LED) channels (default 8)
 //   Triggers=4                      STG triggers (default 4)
 //   AdcChannels=32                  hardware ADC channels of a data acquisition device (default 32)
+//   BadChecksumFrames=3,7           data acquisition frames (counted from the start) sent with a wrong checksum
 // Writes (registers, offsets, settings, flash, firmware versions ...) are kept per serial number for the
 // life of the process.
 //
@@ -507,6 +514,13 @@ namespace Mcs.Usb
             return (byte)Info.GetUInt("Configurations", 1);
         }
 
+        // The LIH 3 UART through registers: each word written to 0x8080 is sent, and what is sent comes back
+        // to be received there, a character a read (0 when nothing is left; a block read of 0x8080 reads it
+        // again and again). 0x8082 reads the receive FIFO status (bit 1 = empty) and writing bit 0 to it empties
+        // the FIFO; 0x8081, the transmit FIFO, reads empty. Shared with CLIH3DeviceNet's UART calls.
+        internal const uint UartData = 0x8080, UartTxStatus = 0x8081, UartRxStatus = 0x8082;
+        internal const string UartKey = "lih3:uart";
+
         public uint ReadRegister(uint address)
         {
             lock (State)
@@ -514,6 +528,16 @@ namespace Mcs.Usb
                 foreach (var parts in Info.GetAll("Indexed"))
                     if (DeviceInfo.ParseUInt(parts[2]) == address && ReadRegister(DeviceInfo.ParseUInt(parts[0])) == DeviceInfo.ParseUInt(parts[1]))
                         return DeviceInfo.ParseUInt(parts[3]);
+                if (address == UartData || address == UartTxStatus || address == UartRxStatus)
+                {
+                    string received = State.Get(UartKey, "");
+                    if (address != UartData)
+                        return address == UartTxStatus || received.Length == 0 ? 2u : 0u;
+                    State.Set(UartKey, received.Length > 0 ? received.Substring(1) : "");
+                    return received.Length > 0 ? received[0] : 0u;
+                }
+                if (FlashChip.Read(Info, State, address, out uint word))
+                    return word;
                 return State.Registers.TryGetValue(address, out uint value) ? value : Info.RegisterPreset(address);
             }
         }
@@ -522,14 +546,34 @@ namespace Mcs.Usb
         {
             var result = new uint[count];
             for (int i = 0; i < count; i++)
-                result[i] = ReadRegister(address + (uint)i);
+                result[i] = ReadRegister(address == UartData ? address : address + (uint)i);
             return result;
         }
 
         public void WriteRegister(uint address, uint value)
         {
             lock (State)
-                State.Registers[address] = value;
+            {
+                if (address == UartData)
+                    State.Set(UartKey, State.Get(UartKey, "") + (char)value);
+                else if (address == UartRxStatus)
+                {
+                    if ((value & 1) != 0)
+                        State.Set(UartKey, "");
+                }
+                else
+                {
+                    State.Registers[address] = value;
+                    FlashChip.Write(Info, State, address, value);
+                    // The digital source multiplexer: a write to its base sets the source (upper 16 bits) of the target
+                    // the lower 16 bits select; a selector written to base+4 reads that target's source back above it.
+                    string mux = Info.Get("DigitalMux");
+                    if (mux != null && address == DeviceInfo.ParseUInt(mux))
+                        State.Set("mux:" + (value & 0xFFFF), value >> 16);
+                    if (mux != null && address == DeviceInfo.ParseUInt(mux) + 4)
+                        State.Registers[address] = State.Get("mux:" + (value & 0xFFFF), 0u) << 16 | (value & 0xFFFF);
+                }
+            }
         }
 
         public void WriteEepromRegisterPreconfig(uint baseAddress, uint register, uint value)

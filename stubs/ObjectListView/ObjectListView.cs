@@ -1,3 +1,5 @@
+// Stands in for the ObjectListView control library: written from the calls of
+// Dialogs/DeviceControlMatrix.cs and its designer, on a plain ListView in details view.
 namespace BrightIdeasSoftware
 {
     using System;
@@ -6,208 +8,342 @@ namespace BrightIdeasSoftware
     using System.Drawing;
     using System.Windows.Forms;
 
-    // NAME NOT VISIBLE IN CODE: type of OLVColumn.AspectGetter; assigned an anonymous method (object rowObject) returning bool.
-    // callers (via OLVColumn.AspectGetter): DeviceControlMatrix.cs
     public delegate object AspectGetterDelegate(object rowObject);
 
-    // NAME NOT VISIBLE IN CODE: type of OLVColumn.AspectPutter; assigned an anonymous method (object rowObject, object value).
-    // callers (via OLVColumn.AspectPutter): DeviceControlMatrix.cs
     public delegate void AspectPutterDelegate(object rowObject, object newValue);
 
-    // Handler used: objectListViewDeviceControlMatrix_ColumnRightClick(object sender, System.Windows.Forms.ColumnClickEventArgs e); e.Column is an index into the VISIBLE Columns.
-    // callers: DeviceControlMatrix.Designer.cs
+    // e.Column is an index into the visible Columns.
     public delegate void ColumnRightClickEventHandler(object sender, ColumnClickEventArgs e);
 
-    // Must derive from ListView (Items/Columns/View/... are used). ISupportInitialize: the designer casts it for BeginInit/EndInit.
-    // callers: DeviceControlMatrix.Designer.cs
     public class ObjectListView : ListView, System.ComponentModel.ISupportInitialize
     {
-        // Designer: SelectColumnsOnRightClickBehaviour = ObjectListView.ColumnSelectBehaviour.None
-        // callers: DeviceControlMatrix.Designer.cs
         public enum ColumnSelectBehaviour
         {
-            // callers: DeviceControlMatrix.Designer.cs
             None,
         }
 
-        // List<OLVColumn> semantics used: Clear(), AddRange(List<OLVColumn>), IndexOf(OLVColumn), [int], foreach. Includes hidden columns.
-        // callers: DeviceControlMatrix.cs
-        public List<OLVColumn> AllColumns { get { throw new NotImplementedException(); } }
+        private IEnumerable modelObjects = new object[0];
+        private TextMatchFilter additionalFilter;
+        private bool headerRightClick;
+        private readonly ToolTip cellToolTip = new ToolTip();
+        private ListViewItem.ListViewSubItem toolTipCell;
 
-        // callers: DeviceControlMatrix.cs
+        // Every column, the hidden ones too; Columns holds the visible ones after RebuildColumns.
+        public List<OLVColumn> AllColumns { get; } = new List<OLVColumn>();
+
         public bool HeaderWordWrap { get; set; }
 
-        // callers: DeviceControlMatrix.cs
         public int HeaderMinimumHeight { get; set; }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public bool CellEditUseWholeCell { get; set; }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public bool SelectColumnsOnRightClick { get; set; }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public ColumnSelectBehaviour SelectColumnsOnRightClickBehaviour { get; set; }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public bool ShowFilterMenuOnRightClick { get; set; }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public bool UseCellFormatEvents { get; set; }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public bool UseFiltering { get; set; }
 
-        // Assigned a TextMatchFilter or null. The real declared type may be a base class/interface of TextMatchFilter (name not visible).
-        // callers: DeviceControlMatrix.cs
-        public TextMatchFilter AdditionalFilter { get; set; }
+        public TextMatchFilter AdditionalFilter
+        {
+            get { return additionalFilter; }
+            set { additionalFilter = value; BuildList(); }
+        }
 
-        // Set to -1 to clear the selection (ListView itself has no SelectedIndex).
-        // callers: DeviceControlMatrix.cs
-        public int SelectedIndex { get; set; }
+        public int SelectedIndex
+        {
+            get { return SelectedIndices.Count > 0 ? SelectedIndices[0] : -1; }
+            set
+            {
+                SelectedIndices.Clear();
+                if (value >= 0)
+                    SelectedIndices.Add(value);
+            }
+        }
 
-        // .X and .Y are read as int.
-        // callers: DeviceControlMatrix.cs
-        public Point LowLevelScrollPosition { get { throw new NotImplementedException(); } }
+        // In pixels; this list scrolls by whole rows.
+        public Point LowLevelScrollPosition
+        {
+            get { return new Point(0, TopItem == null ? 0 : TopItem.Index * TopItem.Bounds.Height); }
+        }
 
-        // callers: DeviceControlMatrix.Designer.cs
         public event EventHandler<CellClickEventArgs> CellClick;
 
-        // callers: DeviceControlMatrix.Designer.cs
         public event EventHandler<CellRightClickEventArgs> CellRightClick;
 
-        // callers: DeviceControlMatrix.Designer.cs
         public event EventHandler<ToolTipShowingEventArgs> CellToolTipShowing;
 
-        // callers: DeviceControlMatrix.Designer.cs
         public event ColumnRightClickEventHandler ColumnRightClick;
 
-        // callers: DeviceControlMatrix.Designer.cs
         public event EventHandler<FormatCellEventArgs> FormatCell;
 
-        // callers: DeviceControlMatrix.cs
-        public void RebuildColumns() { throw new NotImplementedException(); }
+        public void RebuildColumns()
+        {
+            Columns.Clear();
+            foreach (var column in AllColumns)
+            {
+                if (column.IsVisible)
+                    Columns.Add(column);
+            }
+            BuildList();
+        }
 
-        // Called with a List<DeviceControlMatrixDeviceToTabEntry>.
-        // callers: DeviceControlMatrix.cs
-        public void SetObjects(IEnumerable modelObjects) { throw new NotImplementedException(); }
+        public void SetObjects(IEnumerable modelObjects)
+        {
+            this.modelObjects = modelObjects;
+            BuildList();
+        }
 
-        // Called with a List<DeviceControlMatrixDeviceToTabEntry>.
-        // callers: DeviceControlMatrix.cs
-        public void RefreshObjects(IList modelObjects) { throw new NotImplementedException(); }
+        public void RefreshObjects(IList modelObjects)
+        {
+            foreach (var modelObject in modelObjects)
+                RefreshObject(modelObject);
+        }
 
-        // callers: DeviceControlMatrix.cs
-        public void RefreshObject(object modelObject) { throw new NotImplementedException(); }
+        public void RefreshObject(object modelObject)
+        {
+            foreach (OLVListItem item in Items)
+            {
+                if (item.RowObject == modelObject)
+                    FillItem(item);
+            }
+        }
 
-        // callers: DeviceControlMatrix.cs
-        public void LowLevelScroll(int dx, int dy) { throw new NotImplementedException(); }
+        // Scrolls to the position x, y in pixels, as LowLevelScrollPosition gives it.
+        public void LowLevelScroll(int x, int y)
+        {
+            if (Items.Count > 0 && Items[0].Bounds.Height > 0)
+                TopItem = Items[Math.Max(0, Math.Min(Items.Count - 1, y / Items[0].Bounds.Height))];
+        }
+
+        // One row for every model object that passes the filter.
+        private void BuildList()
+        {
+            BeginUpdate();
+            Items.Clear();
+            foreach (var modelObject in modelObjects)
+            {
+                if (UseFiltering && additionalFilter != null && !additionalFilter.Matches(modelObject))
+                    continue;
+                var item = new OLVListItem(modelObject);
+                Items.Add(item);
+                FillItem(item);
+            }
+            EndUpdate();
+        }
+
+        private void FillItem(OLVListItem item)
+        {
+            for (int i = 0; i < Columns.Count; i++)
+            {
+                var column = (OLVColumn)Columns[i];
+                if (i >= item.SubItems.Count)
+                    item.SubItems.Add("");
+                var subItem = item.SubItems[i];
+                subItem.Text = column.GetText(item.RowObject);
+                if (UseCellFormatEvents)
+                    FormatCell?.Invoke(this, new FormatCellEventArgs { Column = column, Model = item.RowObject, CellValue = column.GetValue(item.RowObject), RowIndex = item.Index, SubItem = subItem });
+            }
+        }
+
+        private OLVColumn ColumnOf(ListViewHitTestInfo hit)
+        {
+            return (OLVColumn)Columns[hit.Item.SubItems.IndexOf(hit.SubItem)];
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            var hit = HitTest(e.Location);
+            if (hit.SubItem == null)
+                return;
+            var model = ((OLVListItem)hit.Item).RowObject;
+            if (e.Button == MouseButtons.Right)
+            {
+                CellRightClick?.Invoke(this, new CellRightClickEventArgs { Column = ColumnOf(hit), Model = model });
+            }
+            else if (e.Button == MouseButtons.Left)
+            {
+                var args = new CellClickEventArgs { Column = ColumnOf(hit), Model = model };
+                CellClick?.Invoke(this, args);
+                if (!args.Handled && args.Column.CheckBoxes)
+                {
+                    args.Column.PutCheckState(model, args.Column.GetCheckState(model) == CheckState.Checked ? CheckState.Unchecked : CheckState.Checked);
+                    RefreshObject(model);
+                }
+            }
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            var hit = HitTest(e.Location);
+            if (hit.SubItem == toolTipCell)
+                return;
+            toolTipCell = hit.SubItem;
+            cellToolTip.Hide(this);
+            if (hit.SubItem == null)
+                return;
+            var args = new ToolTipShowingEventArgs { Column = ColumnOf(hit), Model = ((OLVListItem)hit.Item).RowObject };
+            CellToolTipShowing?.Invoke(this, args);
+            if (args.Text != null)
+                cellToolTip.Show(args.Text, this, e.X, e.Y + 20);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            toolTipCell = null;
+            cellToolTip.Hide(this);
+        }
+
+        // A right click on the header comes as a context menu message from the header, a child
+        // control of its own here; the ColumnClick that follows it names the column.
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == 0x7B)
+                headerRightClick = Control.FromHandle(m.WParam)?.GetType().Name == "HeaderControl";
+            base.WndProc(ref m);
+        }
+
+        protected override void OnColumnClick(ColumnClickEventArgs e)
+        {
+            if (headerRightClick)
+            {
+                headerRightClick = false;
+                ColumnRightClick?.Invoke(this, e);
+            }
+            else
+            {
+                base.OnColumnClick(e);
+            }
+        }
 
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
     }
 
-    // Must derive from ColumnHeader: Columns[i] is cast with "as OLVColumn" and foreach (OLVColumn c in olv.Columns); Tag/Text/Width/TextAlign are inherited.
-    // callers: DeviceControlMatrix.cs
     public class OLVColumn : ColumnHeader
     {
-        // callers: DeviceControlMatrix.cs
+        // The model's property shown when there is no AspectGetter.
         public string AspectName { get; set; }
 
-        // callers: DeviceControlMatrix.cs
         public bool Sortable { get; set; }
 
-        // callers: DeviceControlMatrix.cs
         public bool ShowTextInHeader { get; set; }
 
-        // callers: DeviceControlMatrix.cs
+        // The cells show a check box text; their value is a bool.
         public bool CheckBoxes { get; set; }
 
-        // callers: DeviceControlMatrix.cs
-        public bool IsVisible { get; set; }
+        public bool IsVisible { get; set; } = true;
 
-        // callers: DeviceControlMatrix.cs
         public AspectGetterDelegate AspectGetter { get; set; }
 
-        // callers: DeviceControlMatrix.cs
         public AspectPutterDelegate AspectPutter { get; set; }
 
-        // callers: DeviceControlMatrix.cs
-        public CheckState GetCheckState(object rowObject) { throw new NotImplementedException(); }
+        public CheckState GetCheckState(object rowObject)
+        {
+            return (bool)GetValue(rowObject) ? CheckState.Checked : CheckState.Unchecked;
+        }
 
-        // callers: DeviceControlMatrix.cs
-        public void PutCheckState(object rowObject, CheckState newState) { throw new NotImplementedException(); }
+        public void PutCheckState(object rowObject, CheckState newState)
+        {
+            AspectPutter(rowObject, newState == CheckState.Checked);
+        }
+
+        internal object GetValue(object rowObject)
+        {
+            return AspectGetter != null ? AspectGetter(rowObject) : rowObject.GetType().GetProperty(AspectName).GetValue(rowObject, null);
+        }
+
+        internal string GetText(object rowObject)
+        {
+            var value = GetValue(rowObject);
+            return CheckBoxes ? ((bool)value ? "\u2611" : "\u2610") : Convert.ToString(value);
+        }
     }
 
-    // Element type of ObjectListView.Items (foreach (OLVListItem rw in olv.Items)).
-    // callers: DeviceControlMatrix.cs
     public class OLVListItem : ListViewItem
     {
-        // callers: DeviceControlMatrix.cs
-        public object RowObject { get { throw new NotImplementedException(); } }
+        internal OLVListItem(object rowObject)
+        {
+            RowObject = rowObject;
+            UseItemStyleForSubItems = false;
+        }
+
+        public object RowObject { get; }
     }
 
-    // callers: DeviceControlMatrix.cs
     public class TextMatchFilter
     {
-        // Called as TextMatchFilter.Regex(olv, tbFilter.Text); result assigned to ObjectListView.AdditionalFilter.
-        // callers: DeviceControlMatrix.cs
-        public static TextMatchFilter Regex(ObjectListView olv, string pattern) { throw new NotImplementedException(); }
+        private ObjectListView olv;
+        private System.Text.RegularExpressions.Regex regex;
+
+        // A pattern that is no regular expression (yet, while it is typed) gives no filter.
+        public static TextMatchFilter Regex(ObjectListView olv, string pattern)
+        {
+            try
+            {
+                return new TextMatchFilter { olv = olv, regex = new System.Text.RegularExpressions.Regex(pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase) };
+            }
+            catch (ArgumentException)
+            {
+                return null;
+            }
+        }
+
+        // A row passes when the text of any of its visible cells matches.
+        internal bool Matches(object modelObject)
+        {
+            foreach (OLVColumn column in olv.Columns)
+            {
+                if (regex.IsMatch(column.GetText(modelObject)))
+                    return true;
+            }
+            return false;
+        }
     }
 
-    // callers: DeviceControlMatrix.Designer.cs, DeviceControlMatrix.cs
     public class CellClickEventArgs : EventArgs
     {
-        // callers: DeviceControlMatrix.cs
-        public OLVColumn Column { get { throw new NotImplementedException(); } }
+        public OLVColumn Column { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
-        public object Model { get { throw new NotImplementedException(); } }
+        public object Model { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
+        // Set by a handler to stop the list's own toggling of a check box cell.
         public bool Handled { get; set; }
     }
 
-    // callers: DeviceControlMatrix.Designer.cs, DeviceControlMatrix.cs
     public class CellRightClickEventArgs : EventArgs
     {
-        // callers: DeviceControlMatrix.cs
-        public OLVColumn Column { get { throw new NotImplementedException(); } }
+        public OLVColumn Column { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
-        public object Model { get { throw new NotImplementedException(); } }
+        public object Model { get; internal set; }
     }
 
-    // callers: DeviceControlMatrix.Designer.cs, DeviceControlMatrix.cs
     public class ToolTipShowingEventArgs : EventArgs
     {
-        // callers: DeviceControlMatrix.cs
-        public OLVColumn Column { get { throw new NotImplementedException(); } }
+        public OLVColumn Column { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
-        public object Model { get { throw new NotImplementedException(); } }
+        public object Model { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
+        // Left null by a handler for no tip.
         public string Text { get; set; }
     }
 
-    // callers: DeviceControlMatrix.Designer.cs, DeviceControlMatrix.cs
     public class FormatCellEventArgs : EventArgs
     {
-        // callers: DeviceControlMatrix.cs
-        public OLVColumn Column { get { throw new NotImplementedException(); } }
+        public OLVColumn Column { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
-        public object Model { get { throw new NotImplementedException(); } }
+        public object Model { get; internal set; }
 
-        // Cast to bool for checkbox columns.
-        // callers: DeviceControlMatrix.cs
-        public object CellValue { get { throw new NotImplementedException(); } }
+        public object CellValue { get; internal set; }
 
-        // callers: DeviceControlMatrix.cs
-        public int RowIndex { get { throw new NotImplementedException(); } }
+        public int RowIndex { get; internal set; }
 
-        // Only .Font and .BackColor are set; the real type is some ListViewSubItem (sub)class whose name is not visible.
-        // callers: DeviceControlMatrix.cs
-        public ListViewItem.ListViewSubItem SubItem { get { throw new NotImplementedException(); } }
+        public ListViewItem.ListViewSubItem SubItem { get; internal set; }
     }
 }

@@ -112,11 +112,15 @@ namespace BrightIdeasSoftware
             }
         }
 
-        // Scrolls to the position x, y in pixels, as LowLevelScrollPosition gives it.
+        // Scrolls to the position x, y in pixels, as LowLevelScrollPosition gives it, as far as
+        // the rows reach: the row there comes to the top, or the last row to the bottom.
         public void LowLevelScroll(int x, int y)
         {
             if (Items.Count > 0 && Items[0].Bounds.Height > 0)
-                TopItem = Items[Math.Max(0, Math.Min(Items.Count - 1, y / Items[0].Bounds.Height))];
+            {
+                EnsureVisible(Items.Count - 1);
+                EnsureVisible(Math.Max(0, Math.Min(Items.Count - 1, y / Items[0].Bounds.Height)));
+            }
         }
 
         // One row for every model object that passes the filter.

@@ -16,7 +16,20 @@ namespace TalvoTro.Tests
         /// <summary>Presses "Matrix..."; the dialog and its list are handed to act, which presses OK.</summary>
         static void InMatrix(TestApp app, Action<Dialogs.DeviceControlMatrix, ObjectListView> act)
         {
-            app.OnNextDialog(form => act((Dialogs.DeviceControlMatrix)form, TestApp.Field<ObjectListView>(form, "olvDeviceControlMatrix")));
+            Action<Form> answer = null;
+            answer = form =>
+            {
+                // A message box that comes first (a late "Could not Connect" of an earlier test's
+                // firmware file watcher) is closed; the dialog is the next form.
+                if (!(form is Dialogs.DeviceControlMatrix dialog))
+                {
+                    form.Close();
+                    app.OnNextDialog(answer);
+                    return;
+                }
+                act(dialog, TestApp.Field<ObjectListView>(dialog, "olvDeviceControlMatrix"));
+            };
+            app.OnNextDialog(answer);
             TestApp.Click(app.Field<Button>("btnDeviceControlMatrix"));
         }
 

@@ -265,7 +265,7 @@ namespace TalvoTro.Dialogs
             olvDeviceControlMatrix.SetObjects(Rows);
             olvDeviceControlMatrix.RefreshObjects(Rows);
 
-            HighlightedIsOdd = (highlightedRowIndex & 2) == 1;
+            HighlightedIsOdd = (highlightedRowIndex & 1) == 1;
             // After making the highlighted row visible, the view scrolls down by half its height
             // so that row lands near the middle rather than at an edge.
             olvDeviceControlMatrix.EnsureVisible(highlightedRowIndex);

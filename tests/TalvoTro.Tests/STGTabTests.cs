@@ -11,11 +11,9 @@ namespace TalvoTro.Tests
 {
     public class STGTabTests
     {
-        static string Device(string serial, string registers) => "[" + serial + "]\nProduct=0xC248\nBcd=0x0100\n" + registers;
-
         static TestApp Open(string serial, string registers)
         {
-            var app = TestApp.Start(Device(serial, registers));
+            var app = TestApp.Start("[" + serial + "]\nProduct=0xC248\nBcd=0x0100\n" + registers);
             app.SelectDevice(serial);
             app.SelectType("0xC248");
             return app;

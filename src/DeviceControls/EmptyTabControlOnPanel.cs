@@ -74,8 +74,8 @@ namespace TalvoTro.DeviceControls
             {
                 DeviceControlBase deviceControl = controlBase.DeviceControl;
                 Control control = (Control)controlBase;
-                controls.Add(controlBase);
                 EmptyTabPage newPage = AddTabPage(deviceControl.Name);
+                controls.Add(controlBase);
                 newPage.AddDeviceControl(control);
                 return newPage;
             }
@@ -90,14 +90,13 @@ namespace TalvoTro.DeviceControls
                 }
                 else
                 {
-                    EmptyTabPage page = new EmptyTabPage(hierarchy[0]);
+                    EmptyTabPage page = AddTabPage(hierarchy[0]);
                     // Each nested panel gets its own collection built from this panel's connectors
                     // and main form.
                     DeviceControlBaseCollection dcbc = new DeviceControlBaseCollection(DeviceControl.ConfigurationConnector, DeviceControl.DeviceConnector, DeviceControl.MainForm);
                     SubPage = CreateEmptyTabControlOnPanel(page, dcbc);
                     subPages.Add(hierarchy[0], SubPage);
                     controls.Add(SubPage);
-                    tabControl.TabPages.Add(page);
                 }
                 // Drop the first title and recurse, e.g. {"A","B"} places the control under tab A,
                 // then tab B inside it.
@@ -112,7 +111,11 @@ namespace TalvoTro.DeviceControls
             EmptyTabPage AddTabPage(string title)
             {
                 EmptyTabPage newPage = new EmptyTabPage(title);
+                // Mono selects the first page added and raises SelectedIndexChanged before the
+                // control is in the list; Selected() selects it once all pages are there.
+                tabControl.SelectedIndexChanged -= tabControl_SelectedIndexChanged;
                 tabControl.TabPages.Add(newPage);
+                tabControl.SelectedIndexChanged += tabControl_SelectedIndexChanged;
                 return newPage;
             }
         }

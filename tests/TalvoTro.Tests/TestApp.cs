@@ -43,7 +43,7 @@ namespace TalvoTro.Tests
             Environment.SetEnvironmentVariable("USERNAME", "tester");
             Environment.CurrentDirectory = Dir;
             prepare?.Invoke(Dir);
-            // As under Application.Run: what is posted to this thread (device arrival and removal) runs in its message loop.
+            // As the program's message loop does: the device list's events come on this thread.
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             timer.Tick += (s, e) => AnswerModalForms();
             timer.Start();
@@ -207,17 +207,22 @@ namespace TalvoTro.Tests
             OnDevice<CMcsUsbNet>(serial, d => d.WriteRegister(address, value));
         }
 
+        /// <summary>A value the stand-in keeps for a device under this key (its per-device store), or null.</summary>
+        public static object Kept(string serial, string key)
+        {
+            var state = typeof(CMcsUsbNet).Assembly.GetType("Mcs.Usb.DeviceState").GetMethod("For").Invoke(null, new object[] { serial });
+            return state.GetType().GetMethod("Get").MakeGenericMethod(typeof(object)).Invoke(state, new object[] { key, null });
+        }
+
         void CloseForm()
         {
             if (Form == null)
                 return;
-            // The driver list of a closed form would go on reporting devices to it: detach it first.
-            var list = Field<CMcsUsbListNet>("mcsUsbListNet");
-            var handler = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
-            list.DeviceArrival -= handler;
-            list.DeviceRemoval -= handler;
-            Pump();
             Field<Panel>("panel1").Enabled = true;
+            // The closed form no longer hears of devices coming or going (its device list keeps polling).
+            var handler = (OnDeviceArrivalRemoval)Delegate.CreateDelegate(typeof(OnDeviceArrivalRemoval), Form, "DeviceArrivalRemoval");
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceArrival -= handler;
+            Field<CMcsUsbListNet>("mcsUsbListNet").DeviceRemoval -= handler;
             Form.Close();
             Form.Dispose();
             Pump();

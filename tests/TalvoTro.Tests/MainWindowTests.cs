@@ -13,7 +13,7 @@ namespace TalvoTro.Tests
 {
     public class MainWindowTests
     {
-        const string Lih = "[LIH-0002]\nProduct=0xC800\nBcd=0x0200\n";
+        const string Lih = "[LIH-0605]\nProduct=0xC800\nBcd=0x0200\n";
 
         static string[] Serials(TestApp app) =>
             app.Field<ComboBox>("cbSelectedDevice").Items.Cast<CMcsUsbListEntryNet>().Select(e => e.SerialNumber).ToArray();
@@ -104,11 +104,11 @@ namespace TalvoTro.Tests
         [Fact]
         public void ConnectedDeviceShowsItsFieldsAndTypeAndTheListFollowsTheDevicesFile()
         {
-            const string Ifb1 = "[IFB-0001]\nVendor=0x0403\nProduct=0xC700\nBcd=0x1000\nSpeed=FullSpeed\nCapableSpeed=HighSpeed\nHardwareRevision=C\n\n";
-            const string Scu = "[SCU-0003]\nProduct=0xC900\n";
-            const string Ifb2 = "[IFB-0002]\nProduct=0xC700\nBcd=0x0200\n\n";
+            const string Ifb1 = "[IFB-0601]\nVendor=0x0403\nProduct=0xC700\nBcd=0x1000\nSpeed=FullSpeed\nCapableSpeed=HighSpeed\nHardwareRevision=C\n\n";
+            const string Ifb2 = "[IFB-0602]\nProduct=0xC700\nBcd=0x0200\n\n";
+            const string Scu = "[SCU-0603]\nProduct=0xC900\n";
             using var app = TestApp.Start(Ifb1 + Ifb2);
-            app.SelectDevice("IFB-0001");
+            app.SelectDevice("IFB-0601");
 
             Assert.Equal("0x0403 - " + (VendorIdEnumNet)0x0403, app.Field<TextBox>("tbVendorID").Text);
             Assert.Equal("0xC700 - " + (ProductIdEnumNet)0xC700, app.Field<TextBox>("tbProductID").Text);
@@ -117,14 +117,14 @@ namespace TalvoTro.Tests
             Assert.Equal("C", app.Field<TextBox>("tbHWRevision").Text);
             Assert.Equal("Interface Board 2 (0xC700#0x1000)", SelectedType(app));
 
-            app.SelectDevice("IFB-0002");
+            app.SelectDevice("IFB-0602");
             Assert.Equal("HighSpeed", app.Field<TextBox>("tbUSBSpeed").Text);
             Assert.Equal("Interface Board 1 (0xC700)", SelectedType(app));
 
             WriteDevices(app, Ifb1 + Ifb2 + Scu);
-            Assert.True(TestApp.WaitFor(() => Serials(app).Contains("SCU-0003")));
+            Assert.True(TestApp.WaitFor(() => Serials(app).Contains("SCU-0603")));
             WriteDevices(app, Ifb1 + Scu);
-            Assert.True(TestApp.WaitFor(() => !Serials(app).Contains("IFB-0002")));
+            Assert.True(TestApp.WaitFor(() => !Serials(app).Contains("IFB-0602")));
             Assert.Equal("Interface Board 2 (0xC700#0x1000)", SelectedType(app));
         }
 
@@ -173,7 +173,7 @@ namespace TalvoTro.Tests
         [Fact]
         public void NestedTabsTellTheirControlsFirstShownSelectedAndDeselected()
         {
-            using var app = TestApp.Start("[SCU-0001]\nProduct=0xC900\nR0xA000=0x1234\n");
+            using var app = TestApp.Start("[SCU-0604]\nProduct=0xC900\nR0xA000=0x1234\n");
             var beta = app.ShowTab<BetaScreen>();
             Assert.Equal(new[] { "SCU", "BetaScreen" }, TabPath(beta));
             Assert.Equal(5, TestApp.Field<System.Collections.Generic.List<CheckBox>>(beta, "cbMList").Count);
@@ -183,7 +183,7 @@ namespace TalvoTro.Tests
             app.ShowTab<SCU_HeadstageConfiguration>();
             Assert.False(TestApp.Field<Timer>(beta, "timer1").Enabled);
 
-            TestApp.WriteRegister("SCU-0001", 0xA000, 0x5678);
+            TestApp.WriteRegister("SCU-0604", 0xA000, 0x5678);
             app.ShowTab<BetaScreen>();
             Assert.Equal("00005678", TestApp.Field<TextBox>(beta, "tbId").Text);
             Assert.Equal(5, TestApp.Field<System.Collections.Generic.List<CheckBox>>(beta, "cbMList").Count);

@@ -288,7 +288,7 @@ namespace TalvoTro
 							firmwareCodeEntry.bcddevice = bcddevice;
 							firmwareCodeEntry.destinationcode = driverVersionNet.GetDestinationCode(entryindex);
 							firmwareCodeEntry.destinationname = firmwareCodeEntry.nice_destinationname = driverVersionNet.GetDestinationName(entryindex);
-							string FoundHierarchy = iniFileSection.GetKeyValue(firmwareCodeEntry.destinationname)?.Hierarchy;
+							string FoundHierarchy = iniFileSection.TryGetValue(firmwareCodeEntry.destinationname, out var foundKeyValue) ? foundKeyValue.Hierarchy : null;
 							if (FoundHierarchy != null)
 								firmwareCodeEntry.hierarchy = CMcsUsbFactoryNet.GetDestinationDisplayLabel(FoundHierarchy, firmwareCodeEntry.destinationcode);
 							var iniFileEntry = iniFileSection[firmwareCodeEntry.destinationname];

@@ -165,11 +165,15 @@ namespace TalvoTro
             foreach (var item in cbSelectedDevice.Items)
                 removal_items.Add(item);
 
+            // Mono's ComboBox raises SelectedIndexChanged for another item while an earlier one is
+            // removed; the selection below decides the device.
+            cbSelectedDevice.SelectedIndexChanged -= cbSelectedDevice_SelectedIndexChanged;
             foreach (var item in removal_items)
             {
                 if (!deviceTypeList.Contains(item))
                     cbSelectedDevice.Items.Remove(item);
             }
+            cbSelectedDevice.SelectedIndexChanged += cbSelectedDevice_SelectedIndexChanged;
 
             CMcsUsbListEntryNet historyEntry = GetHistoryEntry(deviceTypeList);
 

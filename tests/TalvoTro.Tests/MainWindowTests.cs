@@ -129,6 +129,42 @@ namespace TalvoTro.Tests
         }
 
         [Fact]
+        public void ATypeLackingADestinationOfTheDeviceShowsItsFileMissing()
+        {
+            using var app = TestApp.Start("[BU-0607]\nProduct=0xC248\nDestination=USB,0x01,0x00010002\nDestination=FPGA,0x40,0x00020003\n");
+            app.SelectType("0xC700");
+            var lines = TestApp.Find<UserControls.FirmwareVersionAndUpdateLine>(app.ShowTab<FirmwareVersionAndUpdate>()).Where(l => l.Visible);
+
+            Assert.Equal("Interface Board 1 (0xC700)", SelectedType(app));
+            Assert.Equal(new[] { "IFB1-USB.fw 1.1", " missing" }, lines.Select(l => TestApp.Field<TextBox>(l, "tbFileName").Text + " " + TestApp.Field<TextBox>(l, "tbFileVersion").Text));
+        }
+
+        [Fact]
+        public void RemovedDevicesLeaveTheProgramConnectedToTheDeviceItShows()
+        {
+            const string Scu = "[SCU-0608]\nProduct=0xC900\n\n", Fpga = "[FPGA-0609]\nProduct=0xCA00\n\n";
+            string Shown(TestApp a) => ((CMcsUsbListEntryNet)a.Field<ComboBox>("cbSelectedDevice").SelectedItem)?.SerialNumber;
+            using var app = TestApp.Start(Lih + "\n" + Scu + Fpga);
+            app.SelectDevice("FPGA-0609");
+            app.SelectDevice("SCU-0608");
+
+            WriteDevices(app, Scu + Fpga);
+            Assert.True(TestApp.WaitFor(() => Serials(app).Length == 2));
+            Assert.Equal(new[] { "SCU-0608", "SCU-0608", "Signal Collector Unit (0xC900)" }, new[] { Shown(app), app.Field<DeviceConnector>("DeviceConnector").DeviceEntry.SerialNumber, SelectedType(app) });
+            Assert.NotEmpty(TestApp.Find<SCU_HeadstageConfiguration>(app.Form));
+
+            WriteDevices(app, Fpga);
+            Assert.True(TestApp.WaitFor(() => Serials(app).Length == 1));
+            Assert.Equal(new[] { "FPGA-0609", "FPGA-0609", "FPGA Board (0xCA00)" }, new[] { Shown(app), app.Field<DeviceConnector>("DeviceConnector").DeviceEntry.SerialNumber, SelectedType(app) });
+
+            WriteDevices(app, "");
+            Assert.True(TestApp.WaitFor(() => Serials(app).Length == 0));
+            Assert.Null(app.Field<DeviceConnector>("DeviceConnector").DeviceEntry);
+            Assert.Null(SelectedType(app));
+            Assert.Empty(app.Messages);
+        }
+
+        [Fact]
         public void DeviceHistoryKeepsTheTenNewestChoicesAndTheNewestConnectedOneIsChosenAtStart()
         {
             string Devices(params int[] numbers) => string.Concat(numbers.Select(i => $"[D-{i:00}]\nProduct=0xC800\n\n"));

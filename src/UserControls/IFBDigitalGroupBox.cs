@@ -101,7 +101,10 @@ namespace TalvoTro.UserControls
         // The field holds the source's enum value with the bit number ORed in, so enum value 8 and
         // bit 3 give 11.
         uint sourceSelect = (uint)(((DigSourceSelection)comboBoxSourceSelect.SelectedItem).getEnumValue << startpos) & mask;
-        sourceSelect |= ((uint)comboBoxSourceBitNumber.SelectedIndex << startpos) & mask;
+        // A bit number beyond the chosen source's width (left from the previous source) is 0, as
+        // UpdateGUI then shows it.
+        int sourceBit = comboBoxSourceBitNumber.SelectedIndex < ((DigSourceSelection)comboBoxSourceSelect.SelectedItem).getSourceBits ? comboBoxSourceBitNumber.SelectedIndex : 0;
+        sourceSelect |= ((uint)sourceBit << startpos) & mask;
         registerValue |= sourceSelect;
 
         device.WriteRegister(register, registerValue);

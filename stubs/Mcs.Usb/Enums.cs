@@ -128,33 +128,34 @@ namespace Mcs.Usb
     }
 
     // Digital sources: the value is the first bit index of a source, its width runs to the next member
-    // (DigitalSourceGeneral.MaxBitNumber); the last member only ends the list.
+    // (DigitalSourceGeneral.MaxBitNumber); the last member only ends the list. The program ORs the bit number
+    // into the value, so each source starts on a multiple of a power of two at least its width.
     public enum MEA2100DigitalSourceEnumNet
     {
-        ConstantLow = 0,
-        ConstantHigh = 1,
-        DigitalIn = 2,
-        Trigger = 18,
-        Sideband = 26,
+        DigitalIn = 0,
+        Trigger = 16,
+        Sideband = 24,
+        ConstantLow = 30,
+        ConstantHigh = 31,
         End = 32,
     }
 
     public enum W2100DigitalSourceEnumNet
     {
-        ConstantLow = 0,
-        ConstantHigh = 1,
-        DigitalIn = 2,
-        Headstage = 18,
+        DigitalIn = 0,
+        Headstage = 16,
+        ConstantLow = 24,
+        ConstantHigh = 25,
         End = 26,
     }
 
     // The digital sources of the devices of neither family (the general case of the IFB digital targets).
     public enum DigitalSourceEnumNet
     {
-        ConstantLow = 0,
-        ConstantHigh = 1,
-        DigitalIn = 2,
-        Trigger = 18,
+        DigitalIn = 0,
+        Trigger = 16,
+        ConstantLow = 24,
+        ConstantHigh = 25,
         End = 26,
     }
 

@@ -20,22 +20,30 @@ namespace TalvoTro.Tests
         public void Mea2100TargetsShowTheirSourcesAndAChosenSourceIsWrittenToOneOrAllBits()
         {
             // STG trigger 1 of the MEA2100 family: one register per bit from 640, four apart.
-            using var app = TestApp.Start("[IFB-0002]\nProduct=0xC541\nBcd=0x0100\nR0x280=0x3\nR0x284=0x13\n");
+            using var app = TestApp.Start("[IFB-0002]\nProduct=0xC541\nBcd=0x0100\nR0x280=0x1\nR0x284=0x11\n");
             app.SelectDevice("IFB-0002");
             var group = Group(app, "STG Trigger 1 Ext. Trig.");
 
             Assert.Equal(12, Values(group).Length);
-            Assert.Equal(new[] { "DigitalIn Bit 1", "Trigger Bit 1", "ConstantLow" }, Values(group).Take(3));
+            Assert.Equal(new[] { "DigitalIn Bit 1", "Trigger Bit 1", "DigitalIn Bit 0" }, Values(group).Take(3));
             Assert.Equal("DigitalIn", TestApp.Field<ComboBox>(group, "comboBoxSourceSelect").Text);
 
-            TestApp.Field<ComboBox>(group, "comboBoxSourceSelect").SelectedIndex = 4;
+            // The bit number is ORed into the source's value: Trigger bit 3 reads back as itself.
+            TestApp.Field<ComboBox>(group, "comboBoxSourceSelect").SelectedIndex = 1;
             TestApp.Pump();
-            Assert.Equal(27u, TestApp.ReadRegister("IFB-0002", 640));
-            Assert.Equal("Sideband Bit 1", Values(group)[0]);
+            TestApp.Field<ComboBox>(group, "comboBoxSourceBitNumber").SelectedIndex = 3;
+            TestApp.Pump();
+            Assert.Equal(19u, TestApp.ReadRegister("IFB-0002", 640));
+            Assert.Equal("Trigger Bit 3", Values(group)[0]);
 
             TestApp.Click(TestApp.Field<Button>(group, "btnToAll"));
-            Assert.Equal(27u, TestApp.ReadRegister("IFB-0002", 640 + 11 * 4));
-            Assert.All(Values(group), v => Assert.Equal("Sideband Bit 1", v));
+            Assert.Equal(19u, TestApp.ReadRegister("IFB-0002", 640 + 11 * 4));
+            Assert.All(Values(group), v => Assert.Equal("Trigger Bit 3", v));
+
+            // A one-bit source takes no bit number left from the previous source.
+            TestApp.Field<ComboBox>(group, "comboBoxSourceSelect").SelectedIndex = 3;
+            TestApp.Pump();
+            Assert.Equal("ConstantLow", Values(group)[0]);
         }
 
         [Fact]
@@ -45,16 +53,16 @@ namespace TalvoTro.Tests
             app.SelectDevice("IFB1-0003");
             var group = Group(app, "Digital Out");
             Assert.Equal(32, Values(group).Length);
-            Assert.All(Values(group), v => Assert.Equal("ConstantLow", v));
+            Assert.All(Values(group), v => Assert.Equal("DigitalIn Bit 0", v));
 
             TestApp.Field<ComboBox>(group, "comboBoxTargetBitNumber").SelectedIndex = 5;
             TestApp.Field<ComboBox>(group, "comboBoxSourceSelect").SelectedIndex = 2;
             TestApp.Pump();
 
             // Digital out is target group 2: the select register holds source << 16 | group << 8 | bit.
-            Assert.Equal((2u << 16) | 0x205, TestApp.ReadRegister("IFB1-0003", 1344));
-            Assert.Equal("DigitalIn Bit 0", Values(group)[5]);
-            Assert.Equal("ConstantLow", Values(group)[4]);
+            Assert.Equal((24u << 16) | 0x205, TestApp.ReadRegister("IFB1-0003", 1344));
+            Assert.Equal("ConstantLow", Values(group)[5]);
+            Assert.Equal("DigitalIn Bit 0", Values(group)[4]);
         }
 
         [Fact]

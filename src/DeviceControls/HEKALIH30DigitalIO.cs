@@ -47,7 +47,7 @@ namespace TalvoTro.DeviceControls
                 // user can change it.
                 registerList.AddCheckBox(anIOOutChkBox, 0x9888, c, true);
 
-                anIOOutChkBox.AutoSize = true;
+                anIOOutChkBox.AutoSize = false;
                 anIOOutChkBox.CheckAlign = System.Drawing.ContentAlignment.BottomCenter;
                 // Boxes are laid out right to left, 19 px apart: bit 0 sits at x=370 and bit 15 at
                 // x=85, so the row reads like a binary number.
@@ -72,7 +72,7 @@ namespace TalvoTro.DeviceControls
                 registerList.AddCheckBox(anIOInChkBox, 0x8400, c, true);
 
 
-                anIOInChkBox.AutoSize = true;
+                anIOInChkBox.AutoSize = false;
                 anIOInChkBox.CheckAlign = System.Drawing.ContentAlignment.BottomCenter;
                 anIOInChkBox.Location = new System.Drawing.Point(370 - (c * 19), digInLabelLoc.Y - 10);
                 anIOInChkBox.Size = new System.Drawing.Size(23, 31);

@@ -73,7 +73,7 @@ namespace TalvoTro.DeviceControls
                 this.DigIOCTRLGroupBox.Controls.Add(checkBox);
 
                 this.registerList.AddCheckBox(checkBox, digOutBase, i, true);
-                checkBox.AutoSize = true;
+                checkBox.AutoSize = false;
                 checkBox.CheckAlign = ContentAlignment.BottomCenter;
                 checkBox.Location = new Point(370 - (i * 19), digOutLBPosit.Y - 10);
                 checkBox.Size = new Size(23, 31);
@@ -97,7 +97,7 @@ namespace TalvoTro.DeviceControls
                 this.DigIOCTRLGroupBox.Controls.Add(checkBox);
 
                 this.registerList.AddCheckBox(checkBox, digInBase, i, true);
-                checkBox.AutoSize = true;
+                checkBox.AutoSize = false;
                 checkBox.CheckAlign = ContentAlignment.BottomCenter;
                 checkBox.Location = new Point(370 - (i * 19), digInLBPosit.Y - 10);
                 checkBox.Size = new Size(23, 31);
@@ -116,7 +116,7 @@ namespace TalvoTro.DeviceControls
                 this.DigIOCTRLGroupBox.Controls.Add(checkBox);
 
                 this.registerList.AddCheckBox(checkBox, digInBase+4, 0, true);
-                checkBox.AutoSize = true;
+                checkBox.AutoSize = false;
                 checkBox.CheckAlign = ContentAlignment.BottomCenter;
                 checkBox.Location = new Point(370 - (i * 19), digInLBPosit.Y - 10);
                 checkBox.Size = new Size(23, 31);

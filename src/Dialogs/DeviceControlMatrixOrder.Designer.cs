@@ -71,7 +71,7 @@ namespace TalvoTro.Dialogs
             // chClassName
             // 
             this.chClassName.Text = "Class";
-            this.chClassName.Width = 150;
+            this.chClassName.Width = -2;
             // 
             // btUp
             // 

@@ -84,6 +84,7 @@ namespace TalvoTro.Tests
             var outputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOOutCheckBoxes");
             var inputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOInCheckBoxes");
             Assert.Equal(new[] { 0, 15 }, inputs.Where(kv => kv.Value.Checked).Select(kv => kv.Key));
+            Assert.All(outputs.Values.Concat(inputs.Values), c => Assert.Equal(new System.Drawing.Size(23, 31), c.Size));
             Assert.DoesNotContain(outputs.Values, c => c.Checked);
 
             TestApp.Click(outputs[2]);
@@ -118,6 +119,7 @@ namespace TalvoTro.Tests
             var outputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOOutCheckBoxes");
             var inputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOInCheckBoxes");
             Assert.Equal(new[] { 0, 2, 4 }, inputs.Where(kv => kv.Value.Checked).Select(kv => kv.Key));
+            Assert.All(outputs.Values.Concat(inputs.Values), c => Assert.Equal(new System.Drawing.Size(23, 31), c.Size));
             TestApp.Click(outputs[5]);
             Assert.Equal(0x20u, TestApp.ReadRegister("LIH-E4", 0x8A00));
             TestApp.Click(TestApp.Field<Button>(tab, "DigIOAllOneButton"));

@@ -61,8 +61,8 @@ namespace TalvoTro.UserControls
             (string docfilename, FirmwareCodeEntry firmwareCodeEntry) = deviceControl.DeviceConnector.GetIFB2USBFirmwareCodeEntryFromOffset(usbFirmwareCodeEntry, firmwareDestinationOffset, CypressMultibootSection);
             this.firmwareCodeEntry = firmwareCodeEntry;
             tbMultibootImage.Text = docfilename?.Replace(" (IFB-2)", "");
-            tbFPGAMultibootImage.Text = cypressFirmwareImage.FPGAImage;
             cypressFirmwareImage.ReadDevice(deviceControl, ifbFirmwareCodeEntry, firmwareCodeEntry);
+            tbFPGAMultibootImage.Text = cypressFirmwareImage.FPGAImage;
             DeviceIdInFlash = cypressFirmwareImage.DeviceIdInFlash;
 
             // Stored image position is the USB slot position less 17, so it compares directly with

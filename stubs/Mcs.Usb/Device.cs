@@ -28,7 +28,8 @@
 //   FlashChip=0x30,0xEF401800[,0x01810000]  SPI flash chip behind the programming registers at 0x30 (a destination's
 //                                   TargetAddress + 0x30): its id word(s); it keeps its status and configuration
 //                                   registers and erases the flash (see FlashChip in Factory.cs)
-//   MultibootImage=0,ImageA         image id of multiboot slot 0 (zero-based; default empty)
+//   MultibootImage=0,ImageA         image id of multiboot slot 0 (zero-based; default empty; none while the
+//                                   flash at the Flash offset of the slot's image, e.g. Flash=0x1041,..., reads erased)
 //   Preconfig=0xC040,0x3,0x1234     EEPROM register preconfig preset: base,register,value (hex)
 //   Eeprom=DigitalIND,0x00,48656C6C6F   EEPROM page preset: bus,start address,bytes as hex digits (unset bytes 0xFF)
 //   Eeprom=0x01,0x0000,C0B4             EEPROM preset of a destination code (hex), read by DownloadFirmware
@@ -42,7 +43,8 @@
 // THE FIRMWARE FILE MARKER
 // A firmware file carries its version as a text line "FirmwareVersion=0x00010003" anywhere in the file
 // (major in the upper 16 bits, minor in the lower 16). An optional line "UsbDeviceId=0xC248" gives the
-// USB device id of an image.
+// USB device id of an image. The checksum of a Cypress image ("CY", then records of a length in words,
+// an address and the words, up to a record of length 0 and the checksum) is the sum of its records' words.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("TalvoTro.Tests")]
 
 namespace Mcs.Usb
@@ -546,7 +548,7 @@ namespace Mcs.Usb
         {
             var result = new uint[count];
             for (int i = 0; i < count; i++)
-                result[i] = ReadRegister(address == UartData ? address : address + (uint)i);
+                result[i] = ReadRegister(address == UartData || FlashChip.Find(Info, address - 8) != null ? address : address + (uint)i);
             return result;
         }
 
@@ -598,10 +600,10 @@ namespace Mcs.Usb
             entries.Add((name, code, status, version));
         }
 
-        // Major in the upper 16 bits, minor in the lower: 0x00010003 gives "1.3".
+        // Major in the upper 16 bits, minor in the lower (two digits at least): 0x00010003 gives "1.03".
         public static string FormatVersion(uint version)
         {
-            return (version >> 16) + "." + (version & 0xFFFF);
+            return (version >> 16) + "." + (version & 0xFFFF).ToString("00");
         }
 
         public uint GetNumEntries()

@@ -87,13 +87,22 @@ namespace Mcs.Usb
             return true;
         }
 
-        // The sum of the file's little-endian 32-bit words.
+        // The sum of the file's little-endian 32-bit words; of an FX3 image ("CY", then records of a length
+        // in words, an address and the words, up to a length 0 and the checksum), the sum of its records' words.
         public static uint GetChecksumFromFX3Image(string filename)
         {
             byte[] data = ReadFile(filename);
             if (data == null)
                 return 0;
             uint sum = 0;
+            if (data.Length >= 4 && data[0] == 'C' && data[1] == 'Y')
+            {
+                uint length;
+                for (long i = 4; i + 8 <= data.Length && (length = BitConverter.ToUInt32(data, (int)i)) != 0; i += 8 + 4L * length)
+                    for (long j = i + 8; j < i + 8 + 4L * length && j + 4 <= data.Length; j += 4)
+                        sum += BitConverter.ToUInt32(data, (int)j);
+                return sum;
+            }
             for (int i = 0; i < data.Length; i += 4)
                 for (int j = 0; j < 4 && i + j < data.Length; j++)
                     sum += (uint)data[i + j] << (8 * j);
@@ -147,9 +156,15 @@ namespace Mcs.Usb
             return version;
         }
 
-        // The image id of a multiboot slot: the last one written by an update, else the file's MultibootImage.
+        // The image id of a multiboot slot: none while the flash at the Flash offset of the slot's image
+        // (code (id + 1) << 12 | 0x40 and up) reads erased, else the last one written by an update, else the
+        // file's MultibootImage.
         public string MultibootGetImageId(uint id)
         {
+            State.LoadFlashPresets(Info);
+            if (Info.GetAll("Flash").Any(parts => DeviceInfo.ParseUInt(parts[0]) >> 12 == id + 1 && (DeviceInfo.ParseUInt(parts[0]) & 0xFF) >= 0x40
+                && State.ReadFlash(DeviceInfo.ParseUInt(parts[1]), 1)[0] == 0xFF))
+                return "";
             string written = State.Get<string>("multiboot:" + id, null);
             if (written != null)
                 return written;
@@ -336,13 +351,15 @@ namespace Mcs.Usb
     }
 
     // The SPI flash chip of a devices-file key FlashChip, behind the programming registers at its base:
-    // +0x00 instruction (write) / status (read), +0x04 address, +0x08 data. Instructions: 0x1009F reads the
-    // id words (status bit 0x400: one word only), 0x05 the status byte (low byte of +0x00), 0x01 writes it
-    // (data bits 24..31), 0x65 / 0x71 read / write the configuration register at the address, 0xC7 / 0xC4
-    // erase the flash, 0xD8 / 0xDC the 64 KiB sector at the address, 0x1FF clears the data words to read.
+    // +0x00 instruction (write) / status (read), +0x04 address, +0x08 data (a block read reads it again and
+    // again). Instructions: 0x1009F reads the id words (status bit 0x400: one word only), 0x05 the status
+    // byte (low byte of +0x00), 0x01 writes it (data bits 24..31), 0x65 / 0x71 read / write the configuration
+    // register at the address, 0x03 / 0x13 (at 16 MiB and above) read the 64 flash words from the address
+    // (first byte in bits 24..31), 0xC7 / 0xC4 erase the flash, 0xD8 / 0xDC the 64 KiB sector at the
+    // address, 0x1FF clears the data words to read. A read instruction's words replace those left to read.
     internal static class FlashChip
     {
-        static string[] Find(DeviceInfo info, uint address)
+        public static string[] Find(DeviceInfo info, uint address)
         {
             return info.GetAll("FlashChip").FirstOrDefault(parts => DeviceInfo.ParseUInt(parts[0]) == address);
         }
@@ -360,6 +377,7 @@ namespace Mcs.Usb
             switch (value)
             {
                 case 0x1009F:
+                    words.Clear();
                     for (int i = 1; i < chip.Length; i++)
                         words.Enqueue(DeviceInfo.ParseUInt(chip[i]));
                     state.Registers[address] = chip.Length > 2 ? value : value | 0x400;
@@ -371,6 +389,7 @@ namespace Mcs.Usb
                     state.Set("flashstatus:" + address, data >> 24);
                     break;
                 case 0x65:
+                    words.Clear();
                     words.Enqueue(state.Get("flashconfig:" + address + ":" + register, 0u));
                     break;
                 case 0x71:
@@ -386,6 +405,13 @@ namespace Mcs.Usb
                     break;
                 case 0x1FF:
                     words.Clear();
+                    break;
+                case 0x03:
+                case 0x13:
+                    words.Clear();
+                    byte[] bytes = state.ReadFlash(register, 64 * 4);
+                    for (int i = 0; i < bytes.Length; i += 4)
+                        words.Enqueue((uint)(bytes[i] << 24 | bytes[i + 1] << 16 | bytes[i + 2] << 8 | bytes[i + 3]));
                     break;
             }
         }

@@ -40,7 +40,7 @@ namespace TalvoTro.Tests
             Assert.Contains("CustomFirmwareFolder=" + folder, ini);
             app.SelectDevice("BU-0001");
             var tab = app.ShowTab<DeviceControls.FirmwareVersionAndUpdate>();
-            Assert.Contains(TestApp.Find<TextBox>(tab), t => t.Text == "9.2");
+            Assert.Contains(TestApp.Find<TextBox>(tab), t => t.Text == "9.02");
         }
 
         [Fact]

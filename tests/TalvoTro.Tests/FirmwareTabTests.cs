@@ -31,15 +31,15 @@ namespace TalvoTro.Tests
             var usb = TestApp.Find<FirmwareVersionAndUpdateLine>(groups[0]).Single(l => l.Visible);
             var fpga = TestApp.Find<FirmwareVersionAndUpdateLine>(groups[1]).Single(l => l.Visible);
             Assert.Equal("USB Controller", TestApp.Field<Label>(usb, "lbName").Text);
-            Assert.Equal(new[] { "1.2 BU-0001", "BaseUnit-USB.fw", "1.3" }, new[] { Text(usb, "tbDeviceVersion"), Text(usb, "tbFileName"), Text(usb, "tbFileVersion") });
+            Assert.Equal(new[] { "1.02 BU-0001", "BaseUnit-USB.fw", "1.03" }, new[] { Text(usb, "tbDeviceVersion"), Text(usb, "tbFileName"), Text(usb, "tbFileVersion") });
             Assert.Equal(Color.Yellow, Back(usb, "tbDeviceVersion"));
             Assert.Equal(Color.Lime, Back(fpga, "tbFileVersion"));
 
             // A newer file is re-read while the tab is open, then written to the device.
             File.WriteAllText(Path.Combine(app.Dir, "Firmware.release", "BaseUnit-USB.fw"), "FirmwareVersion=0x00010005\n");
-            Assert.True(TestApp.WaitFor(() => Text(usb, "tbFileVersion") == "1.5"));
+            Assert.True(TestApp.WaitFor(() => Text(usb, "tbFileVersion") == "1.05"));
             TestApp.Click(TestApp.Field<Button>(usb, "btUpdate"));
-            Assert.Equal("1.5 BU-0001", Text(usb, "tbDeviceVersion"));
+            Assert.Equal("1.05 BU-0001", Text(usb, "tbDeviceVersion"));
             Assert.Equal(Color.Lime, Back(usb, "tbDeviceVersion"));
             Assert.Equal("Done", TestApp.Field<Label>(TestApp.Field<StatusAndProgress>(tab, "statusAndProgress"), "lbStatus").Text);
             Assert.True(app.Field<Panel>("panel1").Enabled);

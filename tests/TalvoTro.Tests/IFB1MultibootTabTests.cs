@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TalvoTro.UserControls;
@@ -9,6 +10,7 @@ namespace TalvoTro.Tests
     {
         const string Devices = "[IFB1-1]\nProduct=0xC700\nBcd=0x0100\nDestination=USB,0x01,0x00010001\nDestination=Altera,0x41,0x00010001\n"
             + "Flash=0x1041,0x00100000\nFlash=0x2041,0x00200000\nFlash=0x3041,0x00300000\nFlashChip=0x30,0xEF401800\n"
+            + "Flash=0x1001,0x00180000\nFlash=0x2001,0x00280000\nFlash=0x3001,0x00380000\n"
             + "FlashData=0x00100000,Firmware.release/IFB1Rec.rbf\nMultibootImage=0,IFB1Rec\nR0xF14=0x400\n";
 
         static string InFlash(IFB1MultibootEntry slot) => TestApp.Field<TextBox>(slot.fpgaFirmwareImage, "tbInFlash").Text;
@@ -24,6 +26,13 @@ namespace TalvoTro.Tests
             Assert.Equal(new[] { "IFB1 Recording", "IFB1 Stimulation" }, types[0].Items.Cast<object>().Select(i => i.ToString()));
             Assert.Equal(new[] { "IFB1 Recording", "", "" }, types.Select(t => t.Text));
             Assert.StartsWith("2.01", InFlash(slots[0]));
+
+            // "C" writes the slot's Cypress image IFB1Rec-USB.fw; read back, it matches the file.
+            var cypress = slots[0].cypressFirmwareImage;
+            TestApp.Click(TestApp.Field<Button>(cypress, "btWrite"));
+            TestApp.Click(TestApp.Field<Button>(tab, "btRefresh"));
+            Assert.Equal(new[] { "2.01 0x95F56B84 0xC701", "2.01 0x95F56B84 0xC701" }, new[] { "tbInFlash", "tbOnDisk" }.Select(box => TestApp.Field<TextBox>(cypress, box).Text));
+            Assert.Equal(Color.Lime, TestApp.Field<TextBox>(cypress, "tbInFlash").BackColor);
 
             types[0].SelectedIndex = 1;
             app.OnNextDialog(form => form.DialogResult = DialogResult.Cancel);
@@ -41,6 +50,12 @@ namespace TalvoTro.Tests
             types[1].SelectedIndex = 0;
             TestApp.Click(TestApp.Field<Button>(tab, "btBulk"));
             Assert.StartsWith("2.01", InFlash(slots[1]));
+
+            // Opened again, the removed slot has no image type.
+            app.Restart();
+            app.SelectDevice("IFB1-1");
+            tab = app.ShowTab<DeviceControls.IFB1_Multiboot>();
+            Assert.Equal(new[] { "", "IFB1 Recording", "" }, TestApp.Find<IFB1MultibootEntry>(tab).Select(s => TestApp.Field<ComboBox>(s, "cbImageSelection").Text));
         }
     }
 }

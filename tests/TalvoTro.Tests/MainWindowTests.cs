@@ -136,7 +136,7 @@ namespace TalvoTro.Tests
             var lines = TestApp.Find<UserControls.FirmwareVersionAndUpdateLine>(app.ShowTab<FirmwareVersionAndUpdate>()).Where(l => l.Visible);
 
             Assert.Equal("Interface Board 1 (0xC700)", SelectedType(app));
-            Assert.Equal(new[] { "IFB1-USB.fw 1.1", " missing" }, lines.Select(l => TestApp.Field<TextBox>(l, "tbFileName").Text + " " + TestApp.Field<TextBox>(l, "tbFileVersion").Text));
+            Assert.Equal(new[] { "IFB1-USB.fw 1.01", " missing" }, lines.Select(l => TestApp.Field<TextBox>(l, "tbFileName").Text + " " + TestApp.Field<TextBox>(l, "tbFileVersion").Text));
         }
 
         [Fact]

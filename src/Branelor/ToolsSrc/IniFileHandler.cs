@@ -38,7 +38,7 @@ internal class IniFileHandler
     /// Collapses comment lines starting with ';' and runs of blank lines into single newlines
     /// before the text is split into lines.
     /// </summary>
-    private readonly Regex regRemoveEmptyAndCommentLines = new("(\\s*;.*\\r?\\n)+|\\r?\\n(\\s*\\r?\\n)*", RegexOptions.Multiline | RegexOptions.Compiled);
+    private readonly Regex regRemoveEmptyAndCommentLines = new("(^\\s*;.*\\r?\\n)+|\\r?\\n(\\s*\\r?\\n)*", RegexOptions.Multiline | RegexOptions.Compiled);
 
     public IniFileHandler(bool caseSensitive = false) : this(Encoding.UTF8, caseSensitive)
     {

@@ -41,6 +41,14 @@ namespace TalvoTro.Tests
             app.SelectDevice("BU-0001");
             var tab = app.ShowTab<DeviceControls.FirmwareVersionAndUpdate>();
             Assert.Contains(TestApp.Find<TextBox>(tab), t => t.Text == "9.02");
+
+            // A ';' and a backslash before an 'n' in the folder's name come back whole after a restart.
+            folder = Path.Combine(app.Dir, "fw;1\\new");
+            Directory.CreateDirectory(folder);
+            ChooseCustomFolder("btOk");
+            TestApp.Click(app.Field<Button>("btSelectFirmwareFolder"));
+            app.Restart();
+            Assert.Equal(folder, app.Field<TextBox>("tbFirmwareFolder").Text);
         }
 
         [Fact]

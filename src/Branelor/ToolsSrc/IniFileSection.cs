@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Text;
 
 namespace Branelor.ToolsSrc;
 
@@ -115,12 +116,27 @@ internal class IniFileSection(string sectionName, IniFileHandler iniFileHandler)
 
     private string UnescapeString(string value)
     {
-        // Processing is not the exact reverse of EscapeString: "\\\\n" (escaped backslash followed
-        // by n) turns into a newline here, not into a backslash followed by n.
-        value = value.Replace("\\\\", "\\");
-        value = value.Replace("\\n", "\n");
-        value = value.Replace("\\r", "\r");
-        return value;
+        // Pairs are read left to right, so "\\\\n" (escaped backslash followed by n) turns into a
+        // backslash followed by n, not into a newline.
+        var sb = new StringBuilder(value.Length);
+        for (var i = 0; i < value.Length; i++)
+        {
+            var c = value[i];
+            if (c == '\\' && i + 1 < value.Length)
+            {
+                var next = value[i + 1];
+                if (next == '\\' || next == 'n' || next == 'r')
+                {
+                    sb.Append(next == 'n' ? '\n' : next == 'r' ? '\r' : '\\');
+                    i++;
+                    continue;
+                }
+            }
+
+            sb.Append(c);
+        }
+
+        return sb.ToString();
     }
 
     private object GetValue(string key, object defaultValue, Type t)

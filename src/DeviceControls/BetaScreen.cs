@@ -195,6 +195,7 @@ namespace TalvoTro.DeviceControls
 
             tbDacPowerNew.Text = m.Text;
             var c = (ContextMenu)m.Parent;
+            Write(c == cmFast);
 
             // The short pause gives the device time to settle before reading back. The same
             // pattern is used after both write buttons.

@@ -90,6 +90,10 @@ namespace TalvoTro.Tests
             Assert.Equal(0x7000u, TestApp.ReadRegister("SCU-F3", 0xA702));
             TestApp.Click(F<Button>(tab, "tbWriteAtOnce"));
             Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            F<ContextMenu>(tab, "cmSlow").MenuItems[0].PerformClick();
+            Assert.Equal(0u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            F<ContextMenu>(tab, "cmFast").MenuItems[1].PerformClick();
+            Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-F3", 0xA702));
             Assert.Equal("1093.77 mV", F<TextBox>(tab, "tbDacVoltage").Text);
             F<TextBox>(tab, "tbDacStepSize").Text = "10";
             TestApp.Click(F<Button>(tab, "btnDacStepSize"));

@@ -161,6 +161,7 @@ namespace TalvoTro.DeviceControls
             if (meaUsbDevice == null) return;
             meaUsbDevice.StopDacq();
             DeviceControl.DeviceConnector.DisconnectAndDisposeDevice(meaUsbDevice);
+            meaUsbDevice = null;
         }
     }
 }

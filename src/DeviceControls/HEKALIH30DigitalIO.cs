@@ -69,7 +69,7 @@ namespace TalvoTro.DeviceControls
 
                 // Input boxes are bound to bit c of register 0x8400 and are disabled below, so
                 // they only display the read value.
-                registerList.AddCheckBox(anIOInChkBox, 0x8400, c, true);
+                registerList.AddCheckBox(anIOInChkBox, 0x8400, c, false);
 
 
                 anIOInChkBox.AutoSize = false;

@@ -92,7 +92,7 @@ namespace TalvoTro.DeviceControls {
 			return string.Format("{0:F7}", (((value < 0x800000) ? value + 0x800000 : value - 0x800000) / 8388608.0));
 		}
 		private static uint GainParser(string text) {
-			return (uint)((Convert.ToDouble(text) - 1) * 8388608);
+			return (uint)(int)((Convert.ToDouble(text) - 1) * 8388608) & 0xFFFFFF;
 		}
 		// Registers
 		const uint MonitorChannelRegister = 0xD40;

@@ -147,11 +147,14 @@ namespace TalvoTro.DeviceControls
 
         private void btnShowBlock_Click(object sender, EventArgs e)
         {
-            // Unlike btnEmptyBlocks_Click, this start value is not range-checked before ShowList.
+            // As in btnEmptyBlocks_Click, this start value is range-checked before ShowList.
             uint blockStart = uint.Parse(tbShowBlockChannel.Text);
 
             ClearArray();
-            ShowList(blockStart);
+            if (blockStart < MemoryBlocks)
+                ShowList(blockStart);
+            else
+                btnShowBlock.BackColor = System.Drawing.Color.Red;
         }
 
 

@@ -97,6 +97,10 @@ namespace TalvoTro.Tests
             F<TextBox>(list, "tbShowBlockChannel").Text = "7";
             TestApp.Click(F<Button>(list, "btnShowBlock"));
             Assert.Equal(new[] { 7, 9 }, Enumerable.Range(0, blocks.Length).Where(i => blocks[i].BackColor == Color.Red));
+            F<TextBox>(list, "tbShowBlockChannel").Text = "2048";
+            TestApp.Click(F<Button>(list, "btnShowBlock"));
+            Assert.Equal(Color.Red, F<Button>(list, "btnShowBlock").BackColor);
+            Assert.DoesNotContain(blocks, b => b.BackColor == Color.Red);
 
             F<TextBox>(list, "tbShowLinkChannel").Text = "7";
             TestApp.Click(F<Button>(list, "btnShowLinks"));

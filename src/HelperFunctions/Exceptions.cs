@@ -19,7 +19,10 @@ namespace TalvoTro.HelperFunctions
                 text = text + Environment.NewLine + exception.Message;
                 // Only three stack lines per level are kept so that deep chains stay readable in a
                 // message box.
-                text += Environment.NewLine + PartOfStackTrace(exception.StackTrace, 3);
+                if (exception.StackTrace != null)
+                {
+                    text += Environment.NewLine + PartOfStackTrace(exception.StackTrace, 3);
+                }
                 exception = exception.InnerException;
             }
 

@@ -33,10 +33,16 @@ namespace TalvoTro
         {
             var val = device.ReadRegister(this.RegisterList.RegisterBaseDelegate() + Register);
             UpdateInProgress = true;
-            // A field value with no matching item index makes SelectedIndex throw
-            // ArgumentOutOfRangeException.
-            cb.SelectedIndex = (int)((val & mask) >> this.startpos);
-            UpdateInProgress = false;
+            try
+            {
+                // A field value with no matching item index makes SelectedIndex throw
+                // ArgumentOutOfRangeException.
+                cb.SelectedIndex = (int)((val & mask) >> this.startpos);
+            }
+            finally
+            {
+                UpdateInProgress = false;
+            }
         }
 
         internal override bool CheckSender(object sender)

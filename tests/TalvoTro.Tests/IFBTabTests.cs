@@ -77,6 +77,13 @@ namespace TalvoTro.Tests
             TestApp.Click(F<Button>(tab, "bReadMailbox"));
             var words = F<TextBox>(tab, "tBMailboxContent").Text.Split(' ');
             Assert.Equal(new[] { "DEADBEEF", "00000000", "12345678" }, new[] { words[0], words[1], words[31] });
+
+            // A boot mode without an item is reported, and the combo box still writes the next choice.
+            TestApp.WriteRegister("DSP-1", 0x420, 0x000F0000);
+            TestApp.Click(F<CheckBox>(tab, "cbDspPower"));
+            Assert.Single(app.Messages);
+            F<ComboBox>(tab, "cbDspBootMode").SelectedIndex = 5;
+            Assert.Equal(0x00050000u, TestApp.ReadRegister("DSP-1", 0x420) & 0x000F0000);
         }
 
         [Fact]

@@ -175,10 +175,16 @@ namespace TalvoTro.UserControls
             if (!cancelEventArgs.Cancel)
             {
                 // The main form is disabled for the duration of the update and enabled again
-                // afterwards; if UpdateFirmware throws, it is not re-enabled.
+                // afterwards, even if UpdateFirmware throws.
                 deviceControl.FireEnableMainForm(false);
-                UpdateFirmware();
-                deviceControl.FireEnableMainForm(true);
+                try
+                {
+                    UpdateFirmware();
+                }
+                finally
+                {
+                    deviceControl.FireEnableMainForm(true);
+                }
             }
         }
 

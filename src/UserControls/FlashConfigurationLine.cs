@@ -322,29 +322,35 @@ namespace TalvoTro.UserControls
                         // The main form stays disabled for the whole erase so nothing else talks
                         // to the device meanwhile.
                         deviceControl.FireEnableMainForm(false);
-                        // Status is cleared first so block protection does not stop the erase.
-                        eepromProgrammingFunctions.WriteStatusRegister(0);
-                        if (flashDeviceInfo.NumberOfDies > 0)
+                        try
                         {
-                            // Multi-die chips are erased die by die from the highest down,
-                            // selecting each die through the extended address register; the value
-                            // is die times the die size in 16 MB units. E.g. die 1 of 32 MB dies
-                            // writes 2.
-                            for (int die = flashDeviceInfo.NumberOfDies - 1; die >= 0; die--)
+                            // Status is cleared first so block protection does not stop the erase.
+                            eepromProgrammingFunctions.WriteStatusRegister(0);
+                            if (flashDeviceInfo.NumberOfDies > 0)
                             {
-                                string diestring = String.Format("Die: {0}/{1}", flashDeviceInfo.NumberOfDies - die, flashDeviceInfo.NumberOfDies);
-                                FireStatueTextChange("Erasing Flash... Please Wait... " + diestring);
-                                eepromProgrammingFunctions.WriteExtendedAddressRegister((byte)(die * (flashDeviceInfo.SizeOfDie >> 24)));
-                                eepromProgrammingFunctions.WriteDieErase();
+                                // Multi-die chips are erased die by die from the highest down,
+                                // selecting each die through the extended address register; the value
+                                // is die times the die size in 16 MB units. E.g. die 1 of 32 MB dies
+                                // writes 2.
+                                for (int die = flashDeviceInfo.NumberOfDies - 1; die >= 0; die--)
+                                {
+                                    string diestring = String.Format("Die: {0}/{1}", flashDeviceInfo.NumberOfDies - die, flashDeviceInfo.NumberOfDies);
+                                    FireStatueTextChange("Erasing Flash... Please Wait... " + diestring);
+                                    eepromProgrammingFunctions.WriteExtendedAddressRegister((byte)(die * (flashDeviceInfo.SizeOfDie >> 24)));
+                                    eepromProgrammingFunctions.WriteDieErase();
+                                }
+                            }
+                            else
+                            {
+                                eepromProgrammingFunctions.WriteBulkErase();
                             }
                         }
-                        else
+                        finally
                         {
-                            eepromProgrammingFunctions.WriteBulkErase();
+                            FireStatueTextChange("");
+                            FireProgress(0);
+                            deviceControl.FireEnableMainForm(true);
                         }
-                        FireStatueTextChange("");
-                        FireProgress(0);
-                        deviceControl.FireEnableMainForm(true);
                     });
             }
         }

@@ -1644,7 +1644,7 @@ namespace TalvoTro.UserControls
          }
 
          // add first 10 blocks
-         for (int i=0; i  < data.Length && i / datawordsInBlock < 10; i++)
+         for (int i=0; datawordsInBlock > 0 && i  < data.Length && i / datawordsInBlock < 10; i++)
          {
             builder.Append(data[i].ToString("X4"));
             builder.Append(i % datawordsInBlock == datawordsInBlock-1 ? Environment.NewLine : " ");
@@ -1672,7 +1672,7 @@ namespace TalvoTro.UserControls
          }
 
          // add first 10 blocks
-         for (int i=0; i  < data.Length && i / datawordsInBlock < 10; i++)
+         for (int i=0; datawordsInBlock > 0 && i  < data.Length && i / datawordsInBlock < 10; i++)
          {
             builder.Append(data[i].ToString("X8"));
             builder.Append(i % datawordsInBlock == datawordsInBlock-1 ? Environment.NewLine : " ");
@@ -1932,8 +1932,8 @@ namespace TalvoTro.UserControls
                   datawordsInBlock = numChannelsInBlock / 2;
                break;
                // Packed modes leave datawordsInBlock at the value from the previous start, or zero
-               // on the first start. With zero, the hex view's modulo and division in the data
-               // handlers throw DivideByZeroException.
+               // on the first start. With zero, the data handlers show no data rows in the hex
+               // view.
                case DataModeEnumNet.Packed: case DataModeEnumNet.PackedRespectEndOfFrame:
                break;
             }

@@ -92,11 +92,17 @@ namespace TalvoTro.DeviceControls
         private void btBulk_Click(object sender, EventArgs e)
         {
             DeviceControl.FireEnableMainForm(false);
-            foreach (FPGAFirmware fpgaFirmware in fpgaFirmwares)
+            try
             {
-                fpgaFirmware.DoBulk();
+                foreach (FPGAFirmware fpgaFirmware in fpgaFirmwares)
+                {
+                    fpgaFirmware.DoBulk();
+                }
             }
-            DeviceControl.FireEnableMainForm(true);
+            finally
+            {
+                DeviceControl.FireEnableMainForm(true);
+            }
         }
     }
 }

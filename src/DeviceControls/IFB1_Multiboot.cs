@@ -74,12 +74,18 @@ namespace TalvoTro.DeviceControls
         private void btBulk_Click(object sender, EventArgs e)
         {
             DeviceControl.FireEnableMainForm(false);
-            foreach (IFB1MultibootEntry multibootEntry in multibootEntries)
+            try
             {
-                multibootEntry.ClearIFB1ConfigEepromIfNecessary();
-                multibootEntry.DoBulk();
+                foreach (IFB1MultibootEntry multibootEntry in multibootEntries)
+                {
+                    multibootEntry.ClearIFB1ConfigEepromIfNecessary();
+                    multibootEntry.DoBulk();
+                }
             }
-            DeviceControl.FireEnableMainForm(true);
+            finally
+            {
+                DeviceControl.FireEnableMainForm(true);
+            }
         }
     }
 }

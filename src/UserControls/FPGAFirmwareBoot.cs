@@ -142,8 +142,14 @@ namespace TalvoTro.UserControls
         private void btWrite_Click(object sender, EventArgs e)
         {
             deviceControl.FireEnableMainForm(false);
-            UpdateBootBlock();
-            deviceControl.FireEnableMainForm(true);
+            try
+            {
+                UpdateBootBlock();
+            }
+            finally
+            {
+                deviceControl.FireEnableMainForm(true);
+            }
 
             // Resets the progress bar once the write and refresh have finished.
             OnUpdateFirmwareProgress(0);

@@ -131,8 +131,14 @@ namespace TalvoTro.UserControls
             if (!args.Cancel)
             {
                 deviceControl.FireEnableMainForm(false);
-                UpdateFirmware();
-                deviceControl.FireEnableMainForm(true);
+                try
+                {
+                    UpdateFirmware();
+                }
+                finally
+                {
+                    deviceControl.FireEnableMainForm(true);
+                }
             }
         }
 

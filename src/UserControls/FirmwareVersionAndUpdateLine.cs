@@ -104,11 +104,17 @@ namespace TalvoTro.UserControls
         private void btUpdate_Click(object sender, EventArgs e)
         {
             deviceControl.FireEnableMainForm(false);
-            new CMcsUsbFactoryNet().UpdateFirmware(firmwareCodeEntry.filename, deviceControl.DeviceConnector.DeviceEntry, firmwareCodeEntry.destinationcode, OnUpdateFirmwareStatusChange, OnUpdateFirmwareProgress, ((int)firmwareCodeEntry.destinationcode & ~0xFF) != 0);
-            UpdateLine?.Invoke(this);
-            UpdateFileVersion(false);
-            OnUpdateFirmwareProgress(0);
-            deviceControl.FireEnableMainForm(true);
+            try
+            {
+                new CMcsUsbFactoryNet().UpdateFirmware(firmwareCodeEntry.filename, deviceControl.DeviceConnector.DeviceEntry, firmwareCodeEntry.destinationcode, OnUpdateFirmwareStatusChange, OnUpdateFirmwareProgress, ((int)firmwareCodeEntry.destinationcode & ~0xFF) != 0);
+                UpdateLine?.Invoke(this);
+                UpdateFileVersion(false);
+                OnUpdateFirmwareProgress(0);
+            }
+            finally
+            {
+                deviceControl.FireEnableMainForm(true);
+            }
         }
     }
 }

@@ -34,8 +34,8 @@ namespace TalvoTro.UserControls
         }
 
         /// <summary>
-        /// Compares the version in the file on disk with the version in flash. Equal versions turn
-        /// bulk on, and any difference turns it off.
+        /// Compares the version in the file on disk with the version in flash. A version that should
+        /// be programmed turns bulk on, and an up-to-date one turns it off.
         /// </summary>
         public void ReadDevice()
         {
@@ -50,10 +50,10 @@ namespace TalvoTro.UserControls
                     if (flashDeviceInfo.FlashFound)
                     {
                         tbInFlash.Text = eepromProgrammingFunctions.GetVersionFromFlash(firmwareCodeEntry.destinationcode);
-                        (bool versionsEqual, Color color) = FirmwareVersions.CompareFPGAFirmware(tbInFlash.Text, tbOnDisk.Text);
+                        (bool enableProgram, Color color) = FirmwareVersions.CompareFPGAFirmware(tbInFlash.Text, tbOnDisk.Text);
                         tbInFlash.BackColor = color;
                         tbOnDisk.BackColor = color;
-                        cbBulk.Checked = versionsEqual;
+                        cbBulk.Checked = enableProgram;
                     }
                     else
                     {

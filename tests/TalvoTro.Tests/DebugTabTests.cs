@@ -13,24 +13,24 @@ namespace TalvoTro.Tests
         [Fact]
         public void LIH30DeviceTestSendsMultiplexedDataAndStartsTheStg()
         {
-            using var app = TestApp.Start("[LIH-I1]\nProduct=0xC800\nBcd=0x0100\nDestination=USB,0x01,0x00010001\n");
-            app.SelectDevice("LIH-I1");
+            using var app = TestApp.Start("[LIH-0016]\nProduct=0xC800\nBcd=0x0100\nDestination=USB,0x01,0x00010001\n");
+            app.SelectDevice("LIH-0016");
             var tab = app.ShowTab<HEKALIH30DeviceTest>();
 
             TestApp.Click(TestApp.Field<Button>(tab, "bSendSTGMuxData"));
-            var data = (ushort[])TestApp.Kept("LIH-I1", "stimulus:data");
+            var data = (ushort[])TestApp.Kept("LIH-0016", "stimulus:data");
             Assert.Equal(1 << 28, data.Length);
             Assert.Equal(new ushort[] { 4, 0, 8, 0 }, data.Take(4));
             Assert.Equal(new ushort[] { 1, 4, 1 }, data.Skip(32767).Take(3));
             TestApp.Click(TestApp.Field<Button>(tab, "bSTGStart"));
-            Assert.Equal(1u, TestApp.Kept("LIH-I1", "stimulus:running"));
+            Assert.Equal(1u, TestApp.Kept("LIH-0016", "stimulus:running"));
         }
 
         [Fact]
         public void CmosDeviceTestStartsAndStopsAnAcquisition()
         {
-            using var app = TestApp.Start("[CMOS-I2]\nProduct=0xCB00\nBcd=0x0100\nDestination=USB,0x01,0x00010001\n");
-            app.SelectDevice("CMOS-I2");
+            using var app = TestApp.Start("[CMOS-0001]\nProduct=0xCB00\nBcd=0x0100\nDestination=USB,0x01,0x00010001\n");
+            app.SelectDevice("CMOS-0001");
             var tab = app.ShowTab<CMOSGrapheneDeviceTest>();
 
             TestApp.Click(TestApp.Field<Button>(tab, "bStart"));
@@ -55,10 +55,10 @@ namespace TalvoTro.Tests
         [Fact]
         public void MultiwellOptoStimWritesSortedLedTypesReadsThemBackAndTestsAnLed()
         {
-            const string Devices = "[OPTO-I3]\nProduct=0xCC00\nBcd=0x0100\nDestination=USB,0x01,0x00010001\nAnalogChannels=3\n";
+            const string Devices = "[OPTO-0001]\nProduct=0xCC00\nBcd=0x0100\nDestination=USB,0x01,0x00010001\nAnalogChannels=3\n";
             using (var app = TestApp.Start(Devices))
             {
-                app.SelectDevice("OPTO-I3");
+                app.SelectDevice("OPTO-0001");
                 var tab = app.ShowTab<MultiwellOptoStim>();
                 var leds = new[] { "cbLED1", "cbLED2", "cbLED3" }.Select(n => TestApp.Field<ComboBox>(tab, n)).ToArray();
                 Assert.Equal(new object[] { "LED-405 Violet violet", "LED-470 Blue blue", "LED-530 Green green", "LED-630 Red red" }, leds[2].Items.Cast<object>());
@@ -71,7 +71,7 @@ namespace TalvoTro.Tests
                 Assert.Equal("LED configuration successfully written to device.", app.Messages.Last());
                 Assert.Equal(new[] { 3, 2, 1 }, leds.Select(c => c.SelectedIndex));
                 Assert.Equal("Wavelength: 630nm", TestApp.Field<Label>(tab, "label4").Text);
-                TestApp.OnDevice<CStg200xDownloadNet>("OPTO-I3", d =>
+                TestApp.OnDevice<CStg200xDownloadNet>("OPTO-0001", d =>
                 {
                     var led = new CMultiwellOptoStimFunctionNet(d);
                     Assert.Equal((630u, 700000u, 300000u, 0xFF0000u, "red"), (led.GetWaveLengthInNanometer(0), led.GetAbsMaxCurrentInMicroAmp(0), led.GetPermanentCurrentInMicroAmp(0), led.GetColorRgb(0), led.GetColorStr(0)));
@@ -83,16 +83,16 @@ namespace TalvoTro.Tests
                 TestApp.Field<ComboBox>(tab, "cbLEDSelection").SelectedIndex = 1;
                 TestApp.Field<HScrollBar>(tab, "sbBrightness").Value = 20;
                 TestApp.Click(TestApp.Field<Button>(tab, "btTest"));
-                var sent = (List<(int amplitude, ulong duration, STG_DestinationEnumNet destination)>)TestApp.Kept("OPTO-I3", "stg:data:1");
+                var sent = (List<(int amplitude, ulong duration, STG_DestinationEnumNet destination)>)TestApp.Kept("OPTO-0001", "stg:data:1");
                 Assert.Equal(new[] { 250000 * 10 * 20, 0, 250000 * 10 * 20, 0, 250000 * 10 * 20, 0 }, sent.Select(s => s.amplitude));
                 Assert.Equal(new ulong[] { 50000, 200000, 50000, 200000, 50000, 200000 }, sent.Select(s => s.duration));
-                TestApp.OnDevice<CStg200xDownloadNet>("OPTO-I3", d => Assert.Equal(Stg200xTriggerStatusEnumNet.ACTIVE, d.QueryTriggerstatus().TiggerStatus[0]));
+                TestApp.OnDevice<CStg200xDownloadNet>("OPTO-0001", d => Assert.Equal(Stg200xTriggerStatusEnumNet.ACTIVE, d.QueryTriggerstatus().TiggerStatus[0]));
             }
 
             // A one-channel device without the file: its message, one combo.
-            using (var app = TestApp.Start(Devices.Replace("OPTO-I3", "OPTO-I3B").Replace("=3", "=1"), dir => File.Delete(Path.Combine(dir, "LED_types.json"))))
+            using (var app = TestApp.Start(Devices.Replace("OPTO-0001", "OPTO-0002").Replace("=3", "=1"), dir => File.Delete(Path.Combine(dir, "LED_types.json"))))
             {
-                app.SelectDevice("OPTO-I3B");
+                app.SelectDevice("OPTO-0002");
                 var tab = app.ShowTab<MultiwellOptoStim>();
                 Assert.Equal("Ooops! No ini file 'LED_types.json' found - please copy to any ini-file folder!", app.Messages.Single());
                 Assert.Equal(new[] { true, false, false }, new[] { "cbLED1", "cbLED2", "cbLED3" }.Select(n => TestApp.Field<ComboBox>(tab, n).Visible));

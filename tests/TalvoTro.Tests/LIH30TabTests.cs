@@ -21,8 +21,8 @@ namespace TalvoTro.Tests
         [Fact]
         public void OffsetsAreReadSetMadePermanentAndCleared()
         {
-            using var app = TestApp.Start(Lih("LIH-E1"));
-            var tab = Open<HEKALIH30ADCDACOffsets>(app, "LIH-E1");
+            using var app = TestApp.Start(Lih("LIH-0011"));
+            var tab = Open<HEKALIH30ADCDACOffsets>(app, "LIH-0011");
             var adc = TestApp.Field<TextBox[]>(tab, "ADCRegisters");
             var dac = TestApp.Field<TextBox[]>(tab, "DACRegisters");
             Assert.Equal(("00000000", "0000"), (adc[3].Text, dac[7].Text));
@@ -34,21 +34,21 @@ namespace TalvoTro.Tests
             TestApp.Click(Button(tab, "Set Perm.", 3));
             TestApp.Click(Button(tab, "Set Perm.", 16 + 7));
             Assert.Equal(("FFFFFFFF", "00FF"), (adc[3].Text, dac[7].Text));
-            TestApp.OnDevice<CLIH3DeviceNet>("LIH-E1", d => Assert.Equal((-1, 255), (d.GetAdcOffset((LIH30_ADC_Channel_EnumNet)3), d.GetDacOffset((LIH30_DAC_Channel_EnumNet)7))));
-            Assert.Equal((-1, 255), ((int)TestApp.Kept("LIH-E1", "lih3:adcoffsetpermanent:3"), (int)TestApp.Kept("LIH-E1", "lih3:dacoffsetpermanent:7")));
+            TestApp.OnDevice<CLIH3DeviceNet>("LIH-0011", d => Assert.Equal((-1, 255), (d.GetAdcOffset((LIH30_ADC_Channel_EnumNet)3), d.GetDacOffset((LIH30_DAC_Channel_EnumNet)7))));
+            Assert.Equal((-1, 255), ((int)TestApp.Kept("LIH-0011", "lih3:adcoffsetpermanent:3"), (int)TestApp.Kept("LIH-0011", "lih3:dacoffsetpermanent:7")));
 
             TestApp.Click(Button(tab, "Clear Perm.", 3));
             TestApp.Click(Button(tab, "Clear Perm.", 16 + 7));
             TestApp.Click(TestApp.Field<Button>(tab, "btRefresh"));
             Assert.Equal(("00000000", "0000"), (adc[3].Text, dac[7].Text));
-            Assert.Equal((0, 0), ((int)TestApp.Kept("LIH-E1", "lih3:adcoffsetpermanent:3"), (int)TestApp.Kept("LIH-E1", "lih3:dacoffsetpermanent:7")));
+            Assert.Equal((0, 0), ((int)TestApp.Kept("LIH-0011", "lih3:adcoffsetpermanent:3"), (int)TestApp.Kept("LIH-0011", "lih3:dacoffsetpermanent:7")));
         }
 
         [Fact]
         public void AudioDacIsSetByRegisterOrByLibraryCall()
         {
-            using var app = TestApp.Start(Lih("LIH-E2"));
-            var tab = Open<HEKALIH3AudioDAC>(app, "LIH-E2");
+            using var app = TestApp.Start(Lih("LIH-0012"));
+            var tab = Open<HEKALIH3AudioDAC>(app, "LIH-0012");
             var frequency = TestApp.Field<TextBox>(tab, "tBFrequenz");
             var attenuation = TestApp.Field<TextBox>(tab, "tBAttenuation");
             Assert.Equal(("Error", "0000"), (frequency.Text, attenuation.Text));
@@ -57,9 +57,9 @@ namespace TalvoTro.Tests
             TestApp.Click(TestApp.Field<Button>(tab, "SetFrequenzReg"));
             attenuation.Text = "00ff";
             TestApp.Click(TestApp.Field<Button>(tab, "SetAttenuationReg"));
-            Assert.Equal((1000u, 255u), (TestApp.ReadRegister("LIH-E2", 0x100), TestApp.ReadRegister("LIH-E2", 0x102)));
+            Assert.Equal((1000u, 255u), (TestApp.ReadRegister("LIH-0012", 0x100), TestApp.ReadRegister("LIH-0012", 0x102)));
             Assert.Equal(("1000", "00FF"), (frequency.Text, attenuation.Text));
-            TestApp.WriteRegister("LIH-E2", 0x100, 25001);
+            TestApp.WriteRegister("LIH-0012", 0x100, 25001);
             TestApp.Click(TestApp.Field<Button>(tab, "btRefresh"));
             Assert.Equal("Error", frequency.Text);
 
@@ -68,9 +68,9 @@ namespace TalvoTro.Tests
             attenuation.Text = "0010";
             TestApp.Click(TestApp.Field<Button>(tab, "SetAttenuationDLL"));
             uint f = 0, a = 0;
-            TestApp.OnDevice<CLIH3DeviceNet>("LIH-E2", d => d.GetAudioOutDacParameter(ref f, ref a));
+            TestApp.OnDevice<CLIH3DeviceNet>("LIH-0012", d => d.GetAudioOutDacParameter(ref f, ref a));
             Assert.Equal((2000u, 16u), (f, a));
-            Assert.Equal(25001u, TestApp.ReadRegister("LIH-E2", 0x100));
+            Assert.Equal(25001u, TestApp.ReadRegister("LIH-0012", 0x100));
             frequency.Text = "";
             TestApp.Click(TestApp.Field<Button>(tab, "btRefresh"));
             Assert.Equal(("2000", "0010"), (frequency.Text, attenuation.Text));
@@ -79,8 +79,8 @@ namespace TalvoTro.Tests
         [Fact]
         public void DigitalOutputsAreWrittenOnClickAndInputsShown()
         {
-            using var app = TestApp.Start(Lih("LIH-E3", "R0x8400=0x8001\n"));
-            var tab = Open<HEKALIH30DigitalIO>(app, "LIH-E3");
+            using var app = TestApp.Start(Lih("LIH-0013", "R0x8400=0x8001\n"));
+            var tab = Open<HEKALIH30DigitalIO>(app, "LIH-0013");
             var outputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOOutCheckBoxes");
             var inputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOInCheckBoxes");
             Assert.Equal(new[] { 0, 15 }, inputs.Where(kv => kv.Value.Checked).Select(kv => kv.Key));
@@ -89,21 +89,21 @@ namespace TalvoTro.Tests
 
             TestApp.Click(outputs[2]);
             TestApp.Click(outputs[9]);
-            Assert.Equal(0x204u, TestApp.ReadRegister("LIH-E3", 0x9888));
+            Assert.Equal(0x204u, TestApp.ReadRegister("LIH-0013", 0x9888));
             TestApp.Click(TestApp.Field<Button>(tab, "DigIOAllOneButton"));
-            Assert.Equal(0xFFFFu, TestApp.ReadRegister("LIH-E3", 0x9888));
+            Assert.Equal(0xFFFFu, TestApp.ReadRegister("LIH-0013", 0x9888));
             Assert.All(outputs.Values, c => Assert.True(c.Checked));
             TestApp.Click(TestApp.Field<Button>(tab, "DigIOAllZeroButton"));
-            Assert.Equal(0u, TestApp.ReadRegister("LIH-E3", 0x9888));
+            Assert.Equal(0u, TestApp.ReadRegister("LIH-0013", 0x9888));
             Assert.DoesNotContain(outputs.Values, c => c.Checked);
-            Assert.Equal(0x8001u, TestApp.ReadRegister("LIH-E3", 0x8400));
+            Assert.Equal(0x8001u, TestApp.ReadRegister("LIH-0013", 0x8400));
         }
 
         [Fact]
         public void Epc10EepromPageIsReadFromEitherBusAndItsDigitalIOWorks()
         {
-            using var app = TestApp.Start(Lih("LIH-E4", "Eeprom=DigitalIND,0x00,48656C6C6F\nEeprom=DigitalMCS,0x00,4D43530A7F80\nEeprom=DigitalMCS,0x18,41\nR0x8A10=0x5\nR0x8A14=0x1\n"));
-            var tab = Open<HEKALIH30EPC10Eeprom>(app, "LIH-E4");
+            using var app = TestApp.Start(Lih("LIH-0014", "Eeprom=DigitalIND,0x00,48656C6C6F\nEeprom=DigitalMCS,0x00,4D43530A7F80\nEeprom=DigitalMCS,0x18,41\nR0x8A10=0x5\nR0x8A14=0x1\n"));
+            var tab = Open<HEKALIH30EPC10Eeprom>(app, "LIH-0014");
             var values = TestApp.Field<TextBox>(tab, "tbEepromValues");
             var text = TestApp.Field<TextBox>(tab, "tbEepromText");
             TestApp.Field<ComboBox>(tab, "cbBoxDigitalBus").SelectedItem = LIH30_EPC10_Bus_EnumNet.DigitalMCS;
@@ -115,25 +115,25 @@ namespace TalvoTro.Tests
             Assert.StartsWith("MCS." + (char)0x7F + (char)0x80 + "\u00FF\u00FF \u00FF", text.Text);
             Assert.Equal(new string((char)0xFF, 8) + " A" + new string((char)0xFF, 7), text.Text.Split(new[] { "\r\n" }, System.StringSplitOptions.None)[1]);
 
-            // E5: its digital outputs (0x8A00) and inputs (0x8A10 bits 0-3, 0x8A14 bit 0).
+            // Its digital outputs (0x8A00) and inputs (0x8A10 bits 0-3, 0x8A14 bit 0).
             var outputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOOutCheckBoxes");
             var inputs = TestApp.Field<System.Collections.Generic.Dictionary<int, CheckBox>>(tab, "digIOInCheckBoxes");
             Assert.Equal(new[] { 0, 2, 4 }, inputs.Where(kv => kv.Value.Checked).Select(kv => kv.Key));
             Assert.All(outputs.Values.Concat(inputs.Values), c => Assert.Equal(new System.Drawing.Size(23, 31), c.Size));
             TestApp.Click(outputs[5]);
-            Assert.Equal(0x20u, TestApp.ReadRegister("LIH-E4", 0x8A00));
+            Assert.Equal(0x20u, TestApp.ReadRegister("LIH-0014", 0x8A00));
             TestApp.Click(TestApp.Field<Button>(tab, "DigIOAllOneButton"));
-            Assert.Equal(0xFFFFu, TestApp.ReadRegister("LIH-E4", 0x8A00));
+            Assert.Equal(0xFFFFu, TestApp.ReadRegister("LIH-0014", 0x8A00));
             Assert.All(outputs.Values, c => Assert.True(c.Checked));
             TestApp.Click(TestApp.Field<Button>(tab, "DigIOAllZeroButton"));
-            Assert.Equal(0u, TestApp.ReadRegister("LIH-E4", 0x8A00));
+            Assert.Equal(0u, TestApp.ReadRegister("LIH-0014", 0x8A00));
         }
 
         [Fact]
         public void UartCommandsAreSentAndReadBackAndTheTxOutputIsSet()
         {
-            using var app = TestApp.Start(Lih("LIH-E6", "Destination=FPGA,0x40,0x00010001\nDestination=FPGA2,0x41,0x00010001\nTargetAddress=0x41,0x1000\n"));
-            var tab = Open<HEKALIH30UARTInterface>(app, "LIH-E6");
+            using var app = TestApp.Start(Lih("LIH-0015", "Destination=FPGA,0x40,0x00010001\nDestination=FPGA2,0x41,0x00010001\nTargetAddress=0x41,0x1000\n"));
+            var tab = Open<HEKALIH30UARTInterface>(app, "LIH-0015");
             var command = TestApp.Field<ComboBox>(tab, "cBTxCommand");
             var value = TestApp.Field<TextBox>(tab, "tBTxValue");
             var hex = TestApp.Field<TextBox>(tab, "tbMemoryView");
@@ -171,17 +171,17 @@ namespace TalvoTro.Tests
             // TX output to the UART, and its permanent setting.
             var output = TestApp.Field<CheckBox>(tab, "cBConfigTxUARTToOutput");
             TestApp.Click(output);
-            Assert.Equal(1u, TestApp.ReadRegister("LIH-E6", 0x8A04));
+            Assert.Equal(1u, TestApp.ReadRegister("LIH-0015", 0x8A04));
             TestApp.Click(output);
-            Assert.Equal(0u, TestApp.ReadRegister("LIH-E6", 0x8A04));
+            Assert.Equal(0u, TestApp.ReadRegister("LIH-0015", 0x8A04));
             TestApp.Click(TestApp.Field<Button>(tab, "btSetPermanent"));
             Assert.True(output.Checked);
-            Assert.Equal(1u, TestApp.ReadRegister("LIH-E6", 0x8A04));
-            Assert.Equal(1u, TestApp.Kept("LIH-E6", "preconfig:1040:8A04"));
+            Assert.Equal(1u, TestApp.ReadRegister("LIH-0015", 0x8A04));
+            Assert.Equal(1u, TestApp.Kept("LIH-0015", "preconfig:1040:8A04"));
             TestApp.Click(TestApp.Field<Button>(tab, "btErasePermanent"));
             Assert.False(output.Checked);
-            Assert.Equal(0u, TestApp.ReadRegister("LIH-E6", 0x8A04));
-            Assert.Null(TestApp.Kept("LIH-E6", "preconfig:1040:8A04"));
+            Assert.Equal(0u, TestApp.ReadRegister("LIH-0015", 0x8A04));
+            Assert.Null(TestApp.Kept("LIH-0015", "preconfig:1040:8A04"));
         }
     }
 }

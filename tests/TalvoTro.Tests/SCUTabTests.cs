@@ -26,7 +26,7 @@ namespace TalvoTro.Tests
         [Fact]
         public void HeadstageShowsTheChosenHeadstageAndWritesSampleRateCyclesClockAndLink()
         {
-            using var app = Open("SCU-F1", Headstage);
+            using var app = Open("SCU-0011", Headstage);
             var tab = app.ShowTab<SCU_HeadstageConfiguration>();
             Assert.Equal(new[] { "256", "5", "100", "24", "2", "50000", "20", "2500", "16", "3", "1", "1", "16", "2", "256" },
                 Texts(tab, "tbAdcEletrodes", "tbAdcRange", "tbAdcResolution", "tbAdcBits", "tbAdcGain", "tbAdcMaxSamplefreq", "tbSamplerate", "tbDacURange", "tbDacEletrodes",
@@ -37,17 +37,17 @@ namespace TalvoTro.Tests
 
             F<TextBox>(tab, "tbSamplerate").Text = "12";
             TestApp.Click(F<Button>(tab, "btnSetSamplerate"));
-            Assert.Equal(2u, TestApp.ReadRegister("SCU-F1", 0xA138));
+            Assert.Equal(2u, TestApp.ReadRegister("SCU-0011", 0xA138));
             Assert.Equal("10", F<TextBox>(tab, "tbSamplerate").Text);
             F<TextBox>(tab, "tBCyclesInFrameCompare").Text = "300";
             TestApp.Click(F<Button>(tab, "btSetCyclesInFrameCompare"));
-            Assert.Equal(300u, TestApp.ReadRegister("SCU-F1", 0xA012));
+            Assert.Equal(300u, TestApp.ReadRegister("SCU-0011", 0xA012));
             TestApp.Click(F<CheckBox>(tab, "cBSCUHeadstageGrapheneClockMode"));
-            Assert.Equal(0u, TestApp.ReadRegister("SCU-F1", 0xA230));
+            Assert.Equal(0u, TestApp.ReadRegister("SCU-0011", 0xA230));
             F<ComboBox>(tab, "cBFrameRateRequest").SelectedIndex = 3;
-            Assert.Equal(0x400u, TestApp.ReadRegister("SCU-F1", 0xA010));
+            Assert.Equal(0x400u, TestApp.ReadRegister("SCU-0011", 0xA010));
             F<ComboBox>(tab, "cBLinkSpeedRequest").SelectedIndex = 1;
-            Assert.Equal(1u, TestApp.ReadRegister("SCU-F1", 0xA011));
+            Assert.Equal(1u, TestApp.ReadRegister("SCU-0011", 0xA011));
             Assert.Equal(new[] { "4", "1" }, Texts(tab, "tBFrameRateRequest", "tBLinkSpeedRequest"));
 
             F<ComboBox>(tab, "cbHeadstage").SelectedIndex = 1;
@@ -61,7 +61,7 @@ namespace TalvoTro.Tests
         [Fact]
         public void HeadstageSetPermButtonsStoreThePermanentSettings()
         {
-            using var app = Open("SCU-F2", "R0xA800=1\nR0xA810=0x800\nR0xA812=100\nR0xA900=128\nR0xAA30=1\n");
+            using var app = Open("SCU-0012", "R0xA800=1\nR0xA810=0x800\nR0xA812=100\nR0xA900=128\nR0xAA30=1\n");
             var tab = app.ShowTab<SCU_HeadstageConfiguration>();
             F<ComboBox>(tab, "cbHeadstage").SelectedIndex = 1;
             F<TextBox>(tab, "tbPowerStateAtStartUp").Text = "0";
@@ -70,45 +70,45 @@ namespace TalvoTro.Tests
             TestApp.Click(F<Button>(tab, "btSetHSSCULinkConfigurationPermanent"));
             TestApp.Click(F<Button>(tab, "btSetSCUHeadstageGrapheneClockModePermanent"));
 
-            var state = DeviceState.For("SCU-F2");
+            var state = DeviceState.For("SCU-0012");
             Assert.Equal(new object[] { true, 128u, 25000u, 0u, 100u }, new[] { "poweratstart", "analogchannels", "samplerate", "linkspeed", "framecycles" }.Select(n => state.Get<object>("scu:" + n + ":1", null)));
             uint clockMode = 0;
-            TestApp.OnDevice<CMcsUsbFactoryNet>("SCU-F2", d => d.ReadEepromRegisterPreconfig(0xA840, 0x230, out clockMode, 0, 0));
+            TestApp.OnDevice<CMcsUsbFactoryNet>("SCU-0012", d => d.ReadEepromRegisterPreconfig(0xA840, 0x230, out clockMode, 0, 0));
             Assert.Equal(1u, clockMode);
         }
 
         [Fact]
         public void BetaScreenShowsAdcTemperatureAndDacAndSetsPowerStepSizeAndTarget()
         {
-            using var app = Open("SCU-F3", "R0xA000=0xBE7A\nR0xA400=0x11\nR0xA407=0x400000\nR0xA702=0x8000\nR0xA712=0x20\nR0xA800=0x2\n");
+            using var app = Open("SCU-0013", "R0xA000=0xBE7A\nR0xA400=0x11\nR0xA407=0x400000\nR0xA702=0x8000\nR0xA712=0x20\nR0xA800=0x2\n");
             var tab = app.ShowTab<BetaScreen>();
             Assert.Equal(new[] { "0000BE7A", "00000011", "00400000", "400000", "1250.00 mV", "10.000 kOhm", "25.00 °C", "008000", "1250.02 mV", "00000020" },
                 Texts(tab, "tbId", "tbChannel0", "tbChannel7", "tbAdc", "tbAdcVoltage", "tbResistance", "tbTemperature", "tbDacPower", "tbDacVoltage", "tbDacStepSize"));
 
             F<TextBox>(tab, "tbDacPowerNew").Text = "7000";
             TestApp.Click(F<Button>(tab, "tbWrite"));
-            Assert.Equal(0x7000u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            Assert.Equal(0x7000u, TestApp.ReadRegister("SCU-0013", 0xA702));
             TestApp.Click(F<Button>(tab, "tbWriteAtOnce"));
-            Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-0013", 0xA702));
             F<ContextMenu>(tab, "cmSlow").MenuItems[0].PerformClick();
-            Assert.Equal(0u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            Assert.Equal(0u, TestApp.ReadRegister("SCU-0013", 0xA702));
             F<ContextMenu>(tab, "cmFast").MenuItems[1].PerformClick();
-            Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-F3", 0xA702));
+            Assert.Equal(0x80007000u, TestApp.ReadRegister("SCU-0013", 0xA702));
             Assert.Equal("1093.77 mV", F<TextBox>(tab, "tbDacVoltage").Text);
             F<TextBox>(tab, "tbDacStepSize").Text = "10";
             TestApp.Click(F<Button>(tab, "btnDacStepSize"));
-            Assert.Equal(0x10u, TestApp.ReadRegister("SCU-F3", 0xA712));
+            Assert.Equal(0x10u, TestApp.ReadRegister("SCU-0013", 0xA712));
             TestApp.Click(F<Button>(tab, "btnDacStepSizePermanent"));
-            Assert.Equal(6u, TestApp.ReadRegister("SCU-F3", 0xA040));
+            Assert.Equal(6u, TestApp.ReadRegister("SCU-0013", 0xA040));
 
             F<TextBox>(tab, "tbTargetTemp").Text = "25";
             TestApp.Click(F<Button>(tab, "btnSetTemp"));
             Assert.Equal(new[] { "10.000 kOhm", "1250.00 mV", "3FFFFF" }, Texts(tab, "tbTargetResistiance", "tbTargetVoltage", "tbTargetAdc"));
 
-            TestApp.WriteRegister("SCU-F3", 0xA407, 0x200000);
+            TestApp.WriteRegister("SCU-0013", 0xA407, 0x200000);
             Assert.True(TestApp.WaitFor(() => F<TextBox>(tab, "tbAdc").Text == "200000"));
             TestApp.Click(F<CheckBox>(tab, "cbAutoUpdate"));
-            TestApp.WriteRegister("SCU-F3", 0xA407, 0x300000);
+            TestApp.WriteRegister("SCU-0013", 0xA407, 0x300000);
             Assert.False(TestApp.WaitFor(() => F<TextBox>(tab, "tbAdc").Text == "300000", 500));
 
             F<ComboBox>(tab, "cbHeadstage").SelectedIndex = 1;
@@ -119,7 +119,7 @@ namespace TalvoTro.Tests
         [Fact]
         public void BetaScreenReadsSetsAndEnablesTheTcxRegulatorOfTheHeadstage()
         {
-            using var app = Open("SCU-F4", "");
+            using var app = Open("SCU-0014", "");
             var tab = app.ShowTab<BetaScreen>();
             F<ComboBox>(tab, "cbHeadstage").SelectedIndex = 2;
             F<TextBox>(tab, "tbTcxSetpoint").Text = "37.5";
@@ -129,7 +129,7 @@ namespace TalvoTro.Tests
             TestApp.Click(F<Button>(tab, "btnTcxSet"));
             TestApp.Click(F<CheckBox>(tab, "cbEnableInternalRegulator"));
 
-            TestApp.OnDevice<CTcxDeviceNet>("SCU-F4", d => Assert.Equal(new[] { 375, 2000, 500, 3, 1 }, new[] { d.GetSetpoint(2), d.GetP(2), d.GetI(2), d.GetMaxP(2), d.GetOnOff(2) }));
+            TestApp.OnDevice<CTcxDeviceNet>("SCU-0014", d => Assert.Equal(new[] { 375, 2000, 500, 3, 1 }, new[] { d.GetSetpoint(2), d.GetP(2), d.GetI(2), d.GetMaxP(2), d.GetOnOff(2) }));
             F<TextBox>(tab, "tbTcxSetpoint").Text = "";
             TestApp.Click(F<Button>(tab, "btnTcxRead"));
             Assert.Equal(new[] { "37.5", "2.000", "0.500", "3", "37.5", "37.50" }, Texts(tab, "tbTcxSetpoint", "tbTcxP", "tbTcxI", "tbTcxMaxP", "tbTcxTemp", "tbTcxTempHires"));
@@ -138,7 +138,7 @@ namespace TalvoTro.Tests
         [Fact]
         public void BetaScreenDownloadsTheSquareWaveRunsItAndSwitchesElectrodes()
         {
-            using var app = Open("SCU-F5", "");
+            using var app = Open("SCU-0015", "");
             var tab = app.ShowTab<BetaScreen>();
             F<TextBox>(tab, "tbStgAmplitude").Text = "1";
             F<TextBox>(tab, "tbStgOffset").Text = "0.5";
@@ -148,7 +148,7 @@ namespace TalvoTro.Tests
             TestApp.Click(F<CheckBox>(tab, "cbStg2S"));
             TestApp.Click(F<CheckBox>(tab, "cbStg3M"));
 
-            TestApp.OnDevice<CStg200xDownloadNet>("SCU-F5", d =>
+            TestApp.OnDevice<CStg200xDownloadNet>("SCU-0015", d =>
             {
                 Assert.Equal(new[] { (1500, 500UL, STG_DestinationEnumNet.channeldata_voltage), (-500, 500UL, STG_DestinationEnumNet.channeldata_voltage) }, d.ChannelData(0));
                 Assert.Equal(Stg200xTriggerStatusEnumNet.ACTIVE, d.QueryTriggerstatus().TiggerStatus[0]);

@@ -24,7 +24,7 @@ namespace TalvoTro.Tests
         [Fact]
         public void Stg5ShowsTheChosenBoardAndWritesLedsSwitchesDacsAndCombos()
         {
-            using var app = Open("STG-D1", "R0xC02C=0x00010005\nR0xC740=0xC000\nR0xC741=0xFFFF\nR0xC180=5000000\nR0xC1C4=16\nR0xD740=0x8000\n");
+            using var app = Open("STG-0011", "R0xC02C=0x00010005\nR0xC740=0xC000\nR0xC741=0xFFFF\nR0xC180=5000000\nR0xC1C4=16\nR0xD740=0x8000\n");
             var stg = app.ShowTab<Stg5>();
             var ch1 = F<Stg5Channel>(stg, "stg5Channel1");
 
@@ -38,14 +38,14 @@ namespace TalvoTro.Tests
             Assert.Equal("16", F<TextBox>(ch1, "tbDacBits").Text);
 
             TestApp.Click(F<CheckBox>(ch1, "cbLEDGreen"));
-            Assert.Equal(0x00010007u, TestApp.ReadRegister("STG-D1", 0xC02C));
+            Assert.Equal(0x00010007u, TestApp.ReadRegister("STG-0011", 0xC02C));
             F<TextBox>(ch1, "tbVoltageDac").Text = "1234";
             TestApp.Click(F<Button>(ch1, "btnSetVoltageDac"));
-            Assert.Equal(0x1234u, TestApp.ReadRegister("STG-D1", 0xC720));
+            Assert.Equal(0x1234u, TestApp.ReadRegister("STG-0011", 0xC720));
             F<ComboBox>(ch1, "cbCurrentDacPdB").SelectedIndex = 3;
-            Assert.Equal(3u, TestApp.ReadRegister("STG-D1", 0xC705));
+            Assert.Equal(3u, TestApp.ReadRegister("STG-0011", 0xC705));
             TestApp.Click(F<CheckBox>(ch1, "cbCurrentStream"));
-            Assert.Equal(1u, TestApp.ReadRegister("STG-D1", 0xC70C));
+            Assert.Equal(1u, TestApp.ReadRegister("STG-0011", 0xC70C));
 
             F<ComboBox>(stg, "cbSatelliteSelect").SelectedIndex = 1;
             TestApp.Pump();
@@ -64,29 +64,29 @@ namespace TalvoTro.Tests
         [Fact]
         public void Stg5CalibratesDacAndAdcOffsetsAndStoresThemOnYesOrStore()
         {
-            using var app = Open("STG-D2", "R0xC703=0x1000\nR0xC742=0x8100\nR0xC743=0x8400\n");
+            using var app = Open("STG-0012", "R0xC703=0x1000\nR0xC742=0x8100\nR0xC743=0x8400\n");
             var ch1 = F<Stg5Channel>(app.ShowTab<Stg5>(), "stg5Channel1");
 
             app.OnNextDialog(f => f.DialogResult = DialogResult.Yes);
             TestApp.Click(F<Button>(ch1, "btnCalibrateDacOffset"));
             Assert.Equal("New Offset: 1382\nPrevious Offset: 1000\nDifference: 898\n\nStore in EEprom?", app.Messages[0].Replace("\r", ""));
-            Assert.Equal(0x8000u, TestApp.ReadRegister("STG-D2", 0xC720));
-            Assert.Equal(0x1382u, TestApp.ReadRegister("STG-D2", 0xC703));
-            Assert.Equal(0x1382u, Preconfig("STG-D2", 0x703));
+            Assert.Equal(0x8000u, TestApp.ReadRegister("STG-0012", 0xC720));
+            Assert.Equal(0x1382u, TestApp.ReadRegister("STG-0012", 0xC703));
+            Assert.Equal(0x1382u, Preconfig("STG-0012", 0x703));
 
             app.OnNextDialog(f => f.DialogResult = DialogResult.No);
             TestApp.Click(F<Button>(ch1, "btnCalibrateAdcOffset"));
-            Assert.Equal(0xFF00u, TestApp.ReadRegister("STG-D2", 0xC741));
-            Assert.Equal(0u, Preconfig("STG-D2", 0x741));
+            Assert.Equal(0xFF00u, TestApp.ReadRegister("STG-0012", 0xC741));
+            Assert.Equal(0u, Preconfig("STG-0012", 0x741));
             Assert.Equal("FF00", F<TextBox>(ch1, "tbAdcOffset").Text);
             TestApp.Click(F<Button>(ch1, "btnStoreAdcOffset"));
-            Assert.Equal(0xFF00u, Preconfig("STG-D2", 0x741));
+            Assert.Equal(0xFF00u, Preconfig("STG-0012", 0x741));
         }
 
         [Fact]
         public void StgBlockListShowsTheFreeChainABlockChainAndLinksAndDownloadsAndClearsTheTestRamp()
         {
-            using var app = Open("STG-D3", "R0x5F18=5\nR0x5F19=9\nR0x5F1A=3\nR0x5F15=0x800\nIndexed=0x5F14,5,0x5F15,7\nIndexed=0x5F14,7,0x5F15,9\nIndexed=0x5F14,7,0x5F16,5\n");
+            using var app = Open("STG-0013", "R0x5F18=5\nR0x5F19=9\nR0x5F1A=3\nR0x5F15=0x800\nIndexed=0x5F14,5,0x5F15,7\nIndexed=0x5F14,7,0x5F15,9\nIndexed=0x5F14,7,0x5F16,5\n");
             var list = app.ShowTab<StgBlockList>();
             var blocks = F<Button[]>(list, "buttonArray");
             Assert.Equal(new[] { "5", "9", "3" }, new[] { F<TextBox>(list, "tbFirstFree").Text, F<TextBox>(list, "tbLastFree").Text, F<TextBox>(list, "tbFreeCount").Text });
@@ -112,17 +112,17 @@ namespace TalvoTro.Tests
 
             TestApp.Click(F<Button>(list, "btnDownload"));
             var data = new List<(int, ulong, STG_DestinationEnumNet)>();
-            TestApp.OnDevice<CStg200xDownloadNet>("STG-D3", d => data.AddRange(d.ChannelData(1)));
+            TestApp.OnDevice<CStg200xDownloadNet>("STG-0013", d => data.AddRange(d.ChannelData(1)));
             Assert.Equal(new[] { (0, 1000UL, STG_DestinationEnumNet.si), (100, 1000UL, STG_DestinationEnumNet.si), (200, 1000UL, STG_DestinationEnumNet.si), (300, 1000UL, STG_DestinationEnumNet.si) }, data);
 
             TestApp.Click(F<Button>(list, "btnClear"));
-            TestApp.OnDevice<CStg200xDownloadNet>("STG-D3", d => Assert.Empty(d.ChannelData(1)));
+            TestApp.OnDevice<CStg200xDownloadNet>("STG-0013", d => Assert.Empty(d.ChannelData(1)));
         }
 
         [Fact]
         public void StgTriggerControlShowsEachTriggerAndSetsLogicAndConfigIds()
         {
-            using var app = Open("STG-D5", "R0x5120=3\nR0x100=0x00030001\nR0x120=0x5\nR0x124=0x4\nR0x224=0x2\nR0x130=0x11\nR0x131=0x22\nR0x132=0x33\n"
+            using var app = Open("STG-0014", "R0x5120=3\nR0x100=0x00030001\nR0x120=0x5\nR0x124=0x4\nR0x224=0x2\nR0x130=0x11\nR0x131=0x22\nR0x132=0x33\n"
                 + "R0x180=0x2\nR0x1A1=0x9\nR0x1C1=0x80120034\nR0x1C2=0x80000000\n");
             var tab = app.ShowTab<STGTriggerControl>();
             Assert.Equal(new[] { 1, 0, 3 }, F<List<ComboBox>>(tab, "EU1TriggerStatusCB").Select(c => c.SelectedIndex));
@@ -134,15 +134,15 @@ namespace TalvoTro.Tests
             Assert.True(F<List<CheckBox>>(tab, "EU1ConfIDSet2EndCB")[1].Checked);
 
             F<ComboBox>(tab, "TriggerControlCB").SelectedIndex = 0;
-            Assert.Equal(0x00030000u, TestApp.ReadRegister("STG-D5", 0x100));
+            Assert.Equal(0x00030000u, TestApp.ReadRegister("STG-0014", 0x100));
             TestApp.Click(F<List<CheckBox>>(tab, "EU1ConfIDIncrEnCB")[3]);
-            Assert.Equal(0xAu, TestApp.ReadRegister("STG-D5", 0x180));
+            Assert.Equal(0xAu, TestApp.ReadRegister("STG-0014", 0x180));
             F<List<TextBox>>(tab, "EU1ConfigIDStart")[2].Text = "05";
             F<List<TextBox>>(tab, "EU1ConfigIDCur")[2].Text = "06";
             F<List<TextBox>>(tab, "EU1ConfigIDEnd")[2].Text = "07";
             TestApp.Click(F<List<Button>>(tab, "EU1ConfigIDsSetButton")[2]);
-            Assert.Equal(0x80050007u, TestApp.ReadRegister("STG-D5", 0x1C2));
-            Assert.Equal(6u, TestApp.ReadRegister("STG-D5", 0x1A2));
+            Assert.Equal(0x80050007u, TestApp.ReadRegister("STG-0014", 0x1C2));
+            Assert.Equal(6u, TestApp.ReadRegister("STG-0014", 0x1A2));
             Assert.Empty(app.Messages);
         }
     }

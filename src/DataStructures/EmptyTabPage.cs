@@ -56,7 +56,7 @@ namespace TalvoTro.DataStructures
             Size size = new Size(0, 0);
             foreach (Control control in this.controls)
             {
-                Size controlSize = new Size(control.Size.Width, control.Size.Height);
+                Size controlSize = control.Size;
                 if (controlSize.Width > size.Width)
                 {
                     size = new Size(controlSize.Width, size.Height);

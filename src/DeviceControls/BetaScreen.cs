@@ -318,14 +318,14 @@ namespace TalvoTro.DeviceControls
                             // The setpoint and temperature come back scaled by 10 and are divided
                             // by Rref because Rref happens to equal 10. Changing Rref also changes
                             // these scalings, and the set path in btnTcxSet_Click.
-                            tbTcxSetpoint.Text = (tcxDevice.GetSetpoint((uint)GetTcxChannel()) / (double)Rref).ToString("F1");
+                            tbTcxSetpoint.Text = (tcxDevice.GetSetpoint(GetTcxChannel()) / Rref).ToString("F1");
                             tbTcxP.Text = (tcxDevice.GetP(GetTcxChannel()) / 1000d).ToString("F3");
                             tbTcxI.Text = (tcxDevice.GetI(GetTcxChannel()) / 1000d).ToString("F3");
                             tbTcxMaxP.Text = tcxDevice.GetMaxP(GetTcxChannel()).ToString();
                             cbEnableInternalRegulator.CheckState = tcxDevice.GetOnOff(GetTcxChannel()) == 0 ? CheckState.Unchecked : CheckState.Checked;
                         }
-                        tbTcxTemp.Text = (tcxDevice.GetValue((uint)GetTcxChannel()) / (double)Rref).ToString("F1");
-                        tbTcxTempHires.Text = (tcxDevice.GetValueHires((uint)GetTcxChannel()) / 100d).ToString("F2");
+                        tbTcxTemp.Text = (tcxDevice.GetValue(GetTcxChannel()) / Rref).ToString("F1");
+                        tbTcxTempHires.Text = (tcxDevice.GetValueHires(GetTcxChannel()) / 100d).ToString("F2");
                         tbU.Text = (tcxDevice.GetUOut(GetTcxChannel()) / 1000d).ToString("F1");
                         tbI.Text = (tcxDevice.GetIOut(GetTcxChannel()) / 1000d).ToString("F3");
                         tbP.Text = (tcxDevice.GetPOut(GetTcxChannel()) / 1000d).ToString("F3");
@@ -351,7 +351,7 @@ namespace TalvoTro.DeviceControls
 
                 // Reverses the read scalings: setpoint ×10 (via Rref), P and I ×1000, max P
                 // unscaled. Text that fails to parse becomes 0 and is still sent.
-                tcxDevice.SetSetpoint((uint)GetTcxChannel(), (int)Math.Round(tcxSetpoint * Rref));
+                tcxDevice.SetSetpoint(GetTcxChannel(), (int)Math.Round(tcxSetpoint * Rref));
                 tcxDevice.SetP(GetTcxChannel(), (int)Math.Round(tcxP * 1000));
                 tcxDevice.SetI(GetTcxChannel(), (int)Math.Round(tcxI * 1000));
                 tcxDevice.SetMaxP(GetTcxChannel(), (int)Math.Round(tcxMaxP));
@@ -363,7 +363,7 @@ namespace TalvoTro.DeviceControls
         {
             DeviceControl.DeviceConnector.Send<CTcxDeviceNet>((tcxDevice) =>
             {
-                tcxDevice.SetOnOff((uint)GetTcxChannel(), cbEnableInternalRegulator.CheckState == CheckState.Checked);
+                tcxDevice.SetOnOff(GetTcxChannel(), cbEnableInternalRegulator.CheckState == CheckState.Checked);
             });
         }
 

@@ -126,7 +126,7 @@ namespace TalvoTro.DeviceControls {
                     UInt32 value = 0x00;
                     if ((i * 16 + j) < buffer.Length) 
                     {
-                        value = (UInt32)buffer[i * 16 + j];
+                        value = buffer[i * 16 + j];
                         tbMemoryView.Text += value.ToString("X2") + " ";
                     }
                     else
@@ -144,7 +144,7 @@ namespace TalvoTro.DeviceControls {
         }
         private void btRxRead_Click(object sender, EventArgs e) {
             this.registerList.deviceConnector.Send<Mcs.Usb.CMcsUsbNet>((Mcs.Usb.CMcsUsbNet uSBDevice) => {
-                UInt32[] buffer = ((Mcs.Usb.CMcsUsbNet)uSBDevice).ReadRegister(0x8080, 0x200);
+                UInt32[] buffer = uSBDevice.ReadRegister(0x8080, 0x200);
                 FillMemoryView(buffer);
             });
             this.RX_FifoLevel.ReadFromDevice();
@@ -152,7 +152,7 @@ namespace TalvoTro.DeviceControls {
 
         private void btRxReadDLL_Click(object sender, EventArgs e) {
             this.registerList.deviceConnector.Send<Mcs.Usb.CLIH3DeviceNet >((Mcs.Usb.CLIH3DeviceNet uSBDevice) => {
-                string buffer = ((Mcs.Usb.CLIH3DeviceNet)uSBDevice).ReadUARTData();
+                string buffer = uSBDevice.ReadUARTData();
                 uint[] tempBuffer = new uint[buffer.Length];
                 for(int i = 0; i < buffer.Length; ++i)
                 {
@@ -200,7 +200,7 @@ namespace TalvoTro.DeviceControls {
             this.registerList.deviceConnector.Send<Mcs.Usb.CMcsUsbNet>((Mcs.Usb.CMcsUsbNet uSBDevice) => {
                 for(int i = 0; i < TXSendString.Length; ++ i)
                 {
-                    ((Mcs.Usb.CMcsUsbNet)uSBDevice).WriteRegister(0x8080, TXSendString[i]);
+                    uSBDevice.WriteRegister(0x8080, TXSendString[i]);
 
                 }
             });
@@ -224,7 +224,7 @@ namespace TalvoTro.DeviceControls {
             }
 
             this.registerList.deviceConnector.Send<Mcs.Usb.CLIH3DeviceNet>((Mcs.Usb.CLIH3DeviceNet uSBDevice) => {
-                ((Mcs.Usb.CLIH3DeviceNet)uSBDevice).WriteUARTData(TXSendString);
+                uSBDevice.WriteUARTData(TXSendString);
 
             });
         }

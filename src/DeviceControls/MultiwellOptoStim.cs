@@ -321,7 +321,7 @@ namespace TalvoTro.DeviceControls
                         multiwellOptoStimFunctions.SetMaxDurationHighCurrentInMicroSec((ushort)i, Props[i].MaxDurationHighCurrent_us);
                         multiwellOptoStimFunctions.SetMaxDutyCycleHighCurrent((ushort)i, Props[i].MaxDutyCycleHighCurrent_percent);
                         multiwellOptoStimFunctions.SetPermanentCurrentInMicroAmp((ushort)i, Props[i].PermanentCurrent_uA);
-                        multiwellOptoStimFunctions.SetColorRgb((ushort)i, (uint)Props[i].ColorRgb);
+                        multiwellOptoStimFunctions.SetColorRgb((ushort)i, Props[i].ColorRgb);
                         multiwellOptoStimFunctions.SetColorStr((ushort)i, Props[i].ColorName);
                     }
                 });
@@ -362,8 +362,8 @@ namespace TalvoTro.DeviceControls
             {
                 // An unselected channel is drawn white and counted as wavelength 0, so it sorts
                 // last.
-                colors[i] = (uint)(cbLEDs[i].SelectedIndex > -1 ? opticalPropertieses[cbLEDs[i].SelectedIndex].ColorRgb : 0xffffff);
-                waveLengths[i] = (uint)(cbLEDs[i].SelectedIndex > -1 ? opticalPropertieses[cbLEDs[i].SelectedIndex].WaveLength_nm : 0);
+                colors[i] = cbLEDs[i].SelectedIndex > -1 ? opticalPropertieses[cbLEDs[i].SelectedIndex].ColorRgb : 0xffffff;
+                waveLengths[i] = cbLEDs[i].SelectedIndex > -1 ? opticalPropertieses[cbLEDs[i].SelectedIndex].WaveLength_nm : 0;
             }
             // Swaps colours together with wavelengths, so each colour stays paired with its own
             // wavelength after the sort.

@@ -267,7 +267,7 @@ namespace TalvoTro.DeviceControls
 			{
 				message = "New Offset: " + newOffset.ToString("X4") + Environment.NewLine;
 				message += "Previous Offset: " + previousOffset.ToString("X4") + Environment.NewLine;
-				message += "Difference: " + ((int)difference).ToString() + Environment.NewLine;
+				message += "Difference: " + difference.ToString() + Environment.NewLine;
 			}
 			message += Environment.NewLine + "Store in EEprom?";
 			return MessageBox.Show(message, caption, MessageBoxButtons.YesNoCancel);

@@ -107,7 +107,7 @@ namespace TalvoTro.HelperFunctions
                 // entries, each 32/RegisterBitsPerRegister bits wide. For example, with base 1344,
                 // two per register and an increment of 4, value 5 gives register 1352 with a field
                 // starting at bit 16 and 16 bits long.
-                register = (uint)((long)RegisterBase + ((long)((ulong)(value / RegisterBitsPerRegister)) * (long)RegisterIncrement));
+                register = (uint)((long)RegisterBase + ((long)(value / RegisterBitsPerRegister) * (long)RegisterIncrement));
                 startpos = value % RegisterBitsPerRegister * (32 / RegisterBitsPerRegister);
                 length = 32 / RegisterBitsPerRegister;
                 target = -1;

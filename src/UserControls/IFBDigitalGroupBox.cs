@@ -192,7 +192,7 @@ namespace TalvoTro.UserControls
       for (int i = 0; i < numberOfSourceBits; i++)
         comboBoxSourceBitNumber.Items.Add(i);
 
-      int bitNumber = (int)sourceSelection - (int)((DigSourceSelection)comboBoxSourceSelect.Items[index]).getEnumValue;
+      int bitNumber = (int)sourceSelection - ((DigSourceSelection)comboBoxSourceSelect.Items[index]).getEnumValue;
       // EnumKey is the combo index and is used directly as SelectedIndex.
       return new SelectedDigSource(((DigSourceSelection)comboBoxSourceSelect.Items[index]).getSourceName, bitNumber, index);
     }

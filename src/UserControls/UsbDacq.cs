@@ -1967,11 +1967,11 @@ namespace TalvoTro.UserControls
             meaUsbDevice.GetResolutionPerDigit(ToUInt32(tbVirtualDevice, 0), DacqGroupChannelEnumNet.DacqGroupIf, ref ifRes, ref ifExponent);
 
             // fill textboxes for analog
-            tbAdcRange.Text = ((decimal)adcRange).ToString("N2") + " mV";
+            tbAdcRange.Text = adcRange.ToString("N2") + " mV";
             tbIFGain.Text = ifGain.ToString("N3");
             // Input range is the ADC range divided by gain. Example: 4096 mV / 1000 = 4.10 mV. A
             // zero gain throws here and aborts the whole start.
-            tbIFRange.Text = ((decimal)(adcRange / ifGain)).ToString("N2") + " mV";
+            tbIFRange.Text = (adcRange / ifGain).ToString("N2") + " mV";
             // Resolution is ifRes * 10^(exponent) volts per digit, rescaled to µV by the -6 in the
             // exponent. Example: ifRes 125 and exponent -9 give 125 / 10^-15 ... shown as µV/dig
             // per the driver's units.
@@ -1987,7 +1987,7 @@ namespace TalvoTro.UserControls
 
                // fill textboxes for icp
                tbHSGain.Text = icpGain.ToString("N3");
-               tbHSRange.Text = ((decimal)(adcRange / icpGain)).ToString("N2") + " mV";
+               tbHSRange.Text = (adcRange / icpGain).ToString("N2") + " mV";
 
                int hsRes = 0, hsExponent = 0;
                meaUsbDevice.GetResolutionPerDigit(ToUInt32(tbVirtualDevice, 0), DacqGroupChannelEnumNet.DacqGroupHs1, ref hsRes, ref hsExponent);
@@ -2005,7 +2005,7 @@ namespace TalvoTro.UserControls
             // The callback threshold is one fifth of the sample rate, so a callback carries about
             // 200 ms of frames. Example: 50000 Hz gives 10000 frames per callback and a buffer of
             // 100000 frames. A sample rate below 5 gives zero.
-            CallbackThreshold = (int)desiredSamplerate / 5;
+            CallbackThreshold = desiredSamplerate / 5;
             meaUsbDevice.SetSelectedData(datawordsInBlock, CallbackThreshold*10, CallbackThreshold, selectedSampleSize, selectedSampleDstSize, numChannelsInBlock);
 
             callbackCount = 0;

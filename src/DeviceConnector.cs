@@ -580,8 +580,7 @@ namespace TalvoTro
 			(string name, string destinationvalue) = GetDestinationInfoIFB2USB(CypressMultibootSection, GetImagePositionFromDestinationOffsetUSB(destinationoffset));
 			var newEntry = new FirmwareCodeEntry();
 			newEntry.destinationcode = entry.destinationcode | destinationoffset;
-			var destinationname = entry.destinationname;
-			UpdateFirmwareCodeEntryDestinationName(newEntry, destinationvalue, destinationname);
+			UpdateFirmwareCodeEntryDestinationName(newEntry, destinationvalue, entry.destinationname);
 			return (name, newEntry);
 		}
 

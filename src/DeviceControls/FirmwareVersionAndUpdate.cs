@@ -143,8 +143,7 @@ namespace TalvoTro.DeviceControls
                 line.firmwareCodeEntry.version = uint.MaxValue;
                 try
                 {
-                    UInt32 version = device.GetFirmwareVersion(line.firmwareCodeEntry.destinationcode);
-                    line.firmwareCodeEntry.version = version;
+                    line.firmwareCodeEntry.version = device.GetFirmwareVersion(line.firmwareCodeEntry.destinationcode);
                     line.firmwareCodeEntry.versionstatus = 0;
                 }
                 catch (Mcs.Usb.CUsbExceptionNet e)

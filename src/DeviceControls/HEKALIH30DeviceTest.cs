@@ -58,8 +58,7 @@ namespace TalvoTro.DeviceControls
                 // 65540, which wraps to 4.
                 if ((Mc % 2) == 0)
                 {
-                    ushort data = (ushort)((Mc * 2) + 4);
-                    DataToSend[Mc] = data;
+                    DataToSend[Mc] = (ushort)((Mc * 2) + 4);
                 }
                 else if (Mc > 32766)
                 {

@@ -648,8 +648,7 @@ namespace TalvoTro.HelperFunctions
 
         public void WriteMemory(uint address, uint data)
         {
-            uint[] Data = new uint[] { data };
-            WriteMemory(address, Data);
+            WriteMemory(address, new uint[] { data });
         }
 
         public void WriteIFBGlobalEEprom(uint address, uint value)

@@ -37,7 +37,6 @@ namespace TalvoTro.HelperFunctions
             Dictionary<int, DigitalSources> digitalStreamContentNameAndSize = GetDigitalSourceNameAndSize(DeviceType);
             for (int i = 0; i < digitalStreamContentNameAndSize.Count; i++)
             {
-                string sourceName = digitalStreamContentNameAndSize[i].SourceName;
                 SourceEntryList.Add(new DigSourceSelection(digitalStreamContentNameAndSize[i].SourceName, digitalStreamContentNameAndSize[i].SourceBits, digitalStreamContentNameAndSize[i].EnumValue));
             }
 

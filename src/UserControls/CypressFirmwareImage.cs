@@ -146,8 +146,7 @@ namespace TalvoTro.UserControls
         {
             if (cypressFirmwareCodeEntry.filename != string.Empty)
             {
-                Mcs.Usb.CMcsUsbFactoryNet device1 = new Mcs.Usb.CMcsUsbFactoryNet();
-                device1.UpdateFirmware(cypressFirmwareCodeEntry.filename, deviceControl.DeviceConnector.DeviceEntry, cypressFirmwareCodeEntry.destinationcode,
+                new Mcs.Usb.CMcsUsbFactoryNet().UpdateFirmware(cypressFirmwareCodeEntry.filename, deviceControl.DeviceConnector.DeviceEntry, cypressFirmwareCodeEntry.destinationcode,
                     new Mcs.Usb.OnUpdateFirmwareStatusChange(OnUpdateFirmwareStatusChange),
                     new Mcs.Usb.OnUpdateFirmwareProgress(OnUpdateFirmwareProgress), true);
             }

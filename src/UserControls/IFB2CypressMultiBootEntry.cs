@@ -32,8 +32,7 @@ namespace TalvoTro.UserControls
         {
             this.firmwareDestinationOffset = firmwareDestinationOffset;
             this.deviceControl = deviceControl;
-            uint imageposition = deviceControl.DeviceConnector.GetImagePositionFromDestinationOffsetUSB(firmwareDestinationOffset);
-            label.Text = imageposition.ToString("X2");
+            label.Text = deviceControl.DeviceConnector.GetImagePositionFromDestinationOffsetUSB(firmwareDestinationOffset).ToString("X2");
 
 
             // find out about some firmwareselection

@@ -483,14 +483,14 @@ namespace TalvoTro.HelperFunctions
 
         public uint ReadCR3NVRegister()
         {
-            Register.Write(EEPROM_ADDRESS, 0x4);
+            Register.Write(EEPROM_ADDRESS, CR3NV_REGISTER);
             SendEepromInstructionAndWaitForBusyEnd(SPI_EEPROM_RDAR);
             return Register.Read(EEPROM_DATA);
         }
 
         public uint ReadCR1NVRegister()
         {
-            Register.Write(EEPROM_ADDRESS, 0x2);
+            Register.Write(EEPROM_ADDRESS, CR1NV_REGISTER);
             SendEepromInstructionAndWaitForBusyEnd(SPI_EEPROM_RDAR);
             return Register.Read(EEPROM_DATA);
         }
@@ -538,12 +538,12 @@ namespace TalvoTro.HelperFunctions
 
         public void WriteCR1NVRegister(byte value)
         {
-            WriteNVRegister(0x2, value);
+            WriteNVRegister(CR1NV_REGISTER, value);
         }
 
         public void WriteCR3NVRegister(byte value)
         {
-            WriteNVRegister(0x4, value);
+            WriteNVRegister(CR3NV_REGISTER, value);
         }
 
         public void WriteStatusRegister(byte value)

@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBConfIDIncrEU1(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 7;
+            TargetGroup = LISTMODEEU1_TRIGGERSOURCE_MUXTARGETGROUP;
             Title = "Config ID Increment for EU 1";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

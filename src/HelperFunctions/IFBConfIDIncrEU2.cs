@@ -12,7 +12,7 @@ namespace TalvoTro.HelperFunctions
         public IFBConfIDIncrEU2(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 8;
+            TargetGroup = LISTMODEEU2_TRIGGERSOURCE_MUXTARGETGROUP;
             Title = "Config ID Increment for EU 2";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBDigDataToUSBA(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 3;
+            TargetGroup = DACQ_DIGITALSTREAM_USBA_MUXTARGETGROUP;
             Title = "Dig. Data to USB A";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBDigDataToUSBB(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 4;
+            TargetGroup = DACQ_DIGITALSTREAM_USBB_MUXTARGETGROUP;
             Title = "Dig. Data to USB B";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

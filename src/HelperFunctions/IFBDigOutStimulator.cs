@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBDigOutStimulator(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 6;
+            TargetGroup = DIGSTG_STARTSTOP_MUXTARGETGROUP;
             Title = "Dig. Out Stimulator CTRL";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBDigitalOut(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 2;
+            TargetGroup = IFB_DIGITALOUT_MUXTARGETGROUP;
             Title = "Digital Out";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

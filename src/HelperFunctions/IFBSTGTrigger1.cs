@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBSTGTrigger1(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 0;
+            TargetGroup = STG_TRIGGER1_MUXTARGETGROUP;
             Title = "STG Trigger 1 Ext. Trig.";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBSTGTrigger2(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 1;
+            TargetGroup = STG_TRIGGER2_MUXTARGETGROUP;
             Title = "STG Trigger 2 Ext. Trig.";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

@@ -13,7 +13,7 @@ namespace TalvoTro.HelperFunctions
         public IFBStartDACQGateTrig(Type deviceType)
         {
             DeviceType = deviceType;
-            TargetGroup = 5;
+            TargetGroup = DACQ_TRIGGERGATEDSTART_MUXTARGETGROUP;
             Title = "DACQ Gate Trigger";
             BitNumberLabel = "Bit Number:";
             RegisterBase = 1344u;

@@ -13,7 +13,7 @@ namespace TalvoTro.UserControls
         /// Holds -1 until ReadDevice assigns the real code, so no flag value is selected before the
         /// control is bound.
         /// </summary>
-        private CFirmwareDestinationNet otherDestinationCode = unchecked((CFirmwareDestinationNet)(-1));
+        private CFirmwareDestinationNet otherDestinationCode = CFirmwareDestinationNet.none;
         private DeviceControlBase deviceControl;
         private FirmwareCodeEntry firmwareCodeEntry;
         private CFirmwareDestinationNet normalDestinationCode;

@@ -36,7 +36,7 @@ namespace TalvoTro.UserControls
             tbMultiBootImage.Text = docfilename;
 
             // Destination codes with bits 8..9 equal to 01 get the golden image background colour.
-            if(((uint)firmwareCodeEntry.destinationcode & 0x300) == 0x100)
+            if((firmwareCodeEntry.destinationcode & CFirmwareDestinationNet.UserSectionMask) == CFirmwareDestinationNet.UserSectionGold)
                 this.BackColor = Colors.GoldenImage;
 
             // Needs firmwareCodeEntry, which is resolved above, so this call must stay after it.

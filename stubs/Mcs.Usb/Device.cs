@@ -487,7 +487,7 @@ namespace Mcs.Usb
             if (TryGetDestination(destination, out string name, out uint version))
                 result.Add(name, destination, 0, version);
             else
-                result.Add("", (CFirmwareDestinationNet)(-1), CUsbExceptionNet.StatusNoDestination, 0);
+                result.Add("", CFirmwareDestinationNet.none, CUsbExceptionNet.StatusNoDestination, 0);
             return result;
         }
 

@@ -590,7 +590,7 @@ namespace TalvoTro
 			// returned unchanged and no ini lookup happens.
 			if (destinationoffset == 0)
 				return ("", entry);
-			var McsUsbUpdateIniFileSection = GetMcsUsbUpdateIniFileSection();
+			var iniFileSection = GetMcsUsbUpdateIniFileSection();
 			var newEntry = new FirmwareCodeEntry();
 			newEntry.destinationcode = entry.destinationcode | destinationoffset;
 			var destinationname = entry.destinationname;
@@ -618,11 +618,11 @@ namespace TalvoTro
 						// key.
 						if (entry.destinationname == "Altera" && (int)destinationoffset == 0x140)
 						{
-							(name, destinationvalue) = (McsUsbUpdateIniFileSection[destinationname].Split(',')[0].Split('.')[0], McsUsbUpdateIniFileSection[destinationname]);
+							(name, destinationvalue) = (iniFileSection[destinationname].Split(',')[0].Split('.')[0], iniFileSection[destinationname]);
 						}
 						else
 						{
-							(name, destinationvalue) = (McsUsbUpdateIniFileSection["Name"], McsUsbUpdateIniFileSection[destinationname]);
+							(name, destinationvalue) = (iniFileSection["Name"], iniFileSection[destinationname]);
 						}
 					}
 				}
@@ -633,7 +633,7 @@ namespace TalvoTro
 				{
 					case CFirmwareDestinationNet.CFIRMW_FLASH1_BITSTREAM:
 						destinationname = "FPGA1Bootstrap";
-						(name, destinationvalue) = (McsUsbUpdateIniFileSection["Name"], McsUsbUpdateIniFileSection[destinationname]);
+						(name, destinationvalue) = (iniFileSection["Name"], iniFileSection[destinationname]);
 						break;
 					case CFirmwareDestinationNet.CFIRMW_FLASH1_ALTERA_INDEX0:
 					case CFirmwareDestinationNet.CFIRMW_FLASH1_ALTERA_INDEX1:
@@ -642,7 +642,7 @@ namespace TalvoTro
 						break;
 					default:
 						destinationname += ((int)newEntry.destinationcode & (int)(CFirmwareDestinationNet.CFIRMW_MUBO_GOLD_MASK | CFirmwareDestinationNet.CFIRMW_GENERIC_GOLD_MASK)) == (int)CFirmwareDestinationNet.CFIRMW_GENERIC_GOLD_MASK ? "_gold" : "";
-						(name, destinationvalue) = (McsUsbUpdateIniFileSection["Name"], McsUsbUpdateIniFileSection[destinationname]);
+						(name, destinationvalue) = (iniFileSection["Name"], iniFileSection[destinationname]);
 						break;
 				}
 			}
@@ -794,16 +794,16 @@ namespace TalvoTro
 							name += s + System.Environment.NewLine;
 					}
 					name += deviceControl.Name;
-					var groupIdentifier = "";
+					var groupCaption = "";
 					if (deviceControl.GroupHierarchy != null)
 					{
 						foreach (string s in deviceControl.GroupHierarchy)
-							groupIdentifier += s + System.Environment.NewLine;
+							groupCaption += s + System.Environment.NewLine;
 					}
-					groupIdentifier += instance.DeviceControl.GroupName;
+					groupCaption += instance.DeviceControl.GroupName;
 					// Type names are used as keys, and Add throws if two control types in the
 					// assembly share a simple name.
-					entries.Add(typeInfo.Name, (name, instance.DeviceControl.GroupIdentifier, groupIdentifier, typeInfo));
+					entries.Add(typeInfo.Name, (name, instance.DeviceControl.GroupIdentifier, groupCaption, typeInfo));
 				}
 			}
 			return entries;

@@ -23,9 +23,9 @@ namespace TalvoTro
         {
             // FirstShown fires only on the first selection and before SelectedEvent, so one-time
             // setup can rely on that order.
-            if (!first)
+            if (!wasShown)
             {
-                first = true;
+                wasShown = true;
                 FirstShown?.Invoke();
             }
 
@@ -37,7 +37,7 @@ namespace TalvoTro
             DeselectedEvent?.Invoke();
         }
         
-        private bool first;
+        private bool wasShown;
 
         public event FirstShownEventDelegate FirstShown;
         public event SelectedEventDelegate SelectedEvent;

@@ -18,9 +18,9 @@ namespace TalvoTro
             // get an entry, so duplicate names throw on Add.
             foreach (var controlName in deviceControlMatrixIni["KnownClasses"].AllKeys)
             {
-                if (deviceControlDictionary.TryGetValue(controlName, out var destinationControlDefinitions))
+                if (deviceControlDictionary.TryGetValue(controlName, out var controlDefinition))
                 {
-                    controlSelectionEntries.Add(controlName, new ControlSelectionEntry(destinationControlDefinitions.Item4));
+                    controlSelectionEntries.Add(controlName, new ControlSelectionEntry(controlDefinition.Item4));
                 }
             }
 

@@ -153,12 +153,12 @@ namespace TalvoTro
             if (do_reselection)
                 cbSelectedDevice.Items.Clear();
 
-            CMcsUsbListEntryNet[] deviceTypeList = mcsUsbListNet.GetUsbListEntries();
+            CMcsUsbListEntryNet[] usbListEntries = mcsUsbListNet.GetUsbListEntries();
 
-            foreach (CMcsUsbListEntryNet deviceType in deviceTypeList)
+            foreach (CMcsUsbListEntryNet usbListEntry in usbListEntries)
             {
-                if (!cbSelectedDevice.Items.Contains(deviceType))
-                    cbSelectedDevice.Items.Add(deviceType);
+                if (!cbSelectedDevice.Items.Contains(usbListEntry))
+                    cbSelectedDevice.Items.Add(usbListEntry);
             }
 
             List<object> removal_items = new List<object>();
@@ -170,12 +170,12 @@ namespace TalvoTro
             cbSelectedDevice.SelectedIndexChanged -= cbSelectedDevice_SelectedIndexChanged;
             foreach (var item in removal_items)
             {
-                if (!deviceTypeList.Contains(item))
+                if (!usbListEntries.Contains(item))
                     cbSelectedDevice.Items.Remove(item);
             }
             cbSelectedDevice.SelectedIndexChanged += cbSelectedDevice_SelectedIndexChanged;
 
-            CMcsUsbListEntryNet historyEntry = GetHistoryEntry(deviceTypeList);
+            CMcsUsbListEntryNet historyEntry = GetHistoryEntry(usbListEntries);
 
             if (historyEntry != null)
                 cbSelectedDevice.SelectedItem = historyEntry;

@@ -72,14 +72,14 @@ namespace TalvoTro.DataStructures
 
             // The flags are set after the scroll size is computed, so a stretching control's own
             // first size still counts once.
-            Control control2 = (Control)sender;
+            Control changedControl = (Control)sender;
 
-            if ((control2.Anchor & AnchorStyles.Right) == AnchorStyles.Right)
+            if ((changedControl.Anchor & AnchorStyles.Right) == AnchorStyles.Right)
             {
                 this.has_dynamic_size.Item1 = true;
             }
 
-            if ((control2.Anchor & AnchorStyles.Bottom) == AnchorStyles.Bottom)
+            if ((changedControl.Anchor & AnchorStyles.Bottom) == AnchorStyles.Bottom)
             {
                 this.has_dynamic_size.Item2 = true;
             }

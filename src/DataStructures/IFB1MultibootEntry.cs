@@ -24,10 +24,10 @@ namespace TalvoTro.DataStructures
         public override string ToString()
         {
             var name = this.DeviceTypeEntry.Name;
-            var b = name.IndexOf(" (USB3.0)");
-            if (b >= 0)
+            var suffixIndex = name.IndexOf(" (USB3.0)");
+            if (suffixIndex >= 0)
             {
-                name = name.Substring(0, b);
+                name = name.Substring(0, suffixIndex);
             }
             return name;
         }

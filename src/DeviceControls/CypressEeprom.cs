@@ -36,7 +36,7 @@ namespace TalvoTro.DeviceControls
 
             // Every size is a multiple of the 4 KiB read block, so the read loop never asks for a
             // partial block.
-            var firmwareSizes = new[]
+            var eepromSizes = new[]
             {
                 new { Text = "8k (24LC64)", Value = 8192 },
                 new { Text = "32k (24LC256)", Value = 32768 },
@@ -45,7 +45,7 @@ namespace TalvoTro.DeviceControls
                 new { Text = "256k (24LC024)", Value = 262144 },
             };
 
-            cbEepromSize.DataSource = firmwareSizes;
+            cbEepromSize.DataSource = eepromSizes;
         }
 
         private void SelectedEvent()

@@ -130,13 +130,13 @@ namespace TalvoTro.DeviceControls
 
         public void Deselected()
         {
-            ApplyLastSelectedIndex();
+            DeselectLastSelected();
         }
 
         /// <summary>
         /// LastSelectedIndex is -1 when no page is marked as shown.
         /// </summary>
-        private void ApplyLastSelectedIndex()
+        private void DeselectLastSelected()
         {
             if (LastSelectedIndex >= 0)
             {
@@ -153,7 +153,7 @@ namespace TalvoTro.DeviceControls
         {
             // Deselect the previously shown page before selecting the new one, so at most one page
             // per level is told it is shown.
-            ApplyLastSelectedIndex();
+            DeselectLastSelected();
             if (tabControl.SelectedIndex >= 0)
             {
                 controls[tabControl.SelectedIndex].DeviceControl.Selected();

@@ -368,16 +368,16 @@ namespace TalvoTro.DeviceControls
 
             for (int j = 0; j < 16; j++)
             {
-                System.Windows.Forms.Label Labelj = new System.Windows.Forms.Label();
-                Labelj.AutoSize = true;
+                System.Windows.Forms.Label labelRowHighChannel = new System.Windows.Forms.Label();
+                labelRowHighChannel.AutoSize = true;
                 // Rows are 13 units apart, starting at y = 140. Row 15 sits at y = 335, just above
                 // the channel count fields at y = 350.
-                Labelj.Location = DeviceControl.ScalePoint(new System.Drawing.Point(30, 140 + j * 13));
+                labelRowHighChannel.Location = DeviceControl.ScalePoint(new System.Drawing.Point(30, 140 + j * 13));
                 // Each row label shows the channel range of its register, highest first. For
                 // example, row 2 shows "95 :: 64", because 2×32+31 = 95 and 2×32 = 64.
-                Labelj.Text = (j * 32 + 31).ToString();
+                labelRowHighChannel.Text = (j * 32 + 31).ToString();
 
-                GBDataStreamSetup.Controls.Add(Labelj);
+                GBDataStreamSetup.Controls.Add(labelRowHighChannel);
 
                 System.Windows.Forms.Label LabelSeperator = new System.Windows.Forms.Label();
                 LabelSeperator.AutoSize = true;
@@ -385,12 +385,12 @@ namespace TalvoTro.DeviceControls
                 LabelSeperator.Text = "::";
                 GBDataStreamSetup.Controls.Add(LabelSeperator);
 
-                System.Windows.Forms.Label Labeln = new System.Windows.Forms.Label();
-                Labeln.AutoSize = true;
-                Labeln.Location = DeviceControl.ScalePoint(new System.Drawing.Point(70, 140 + j * 13));
-                Labeln.Text = (j * 32).ToString();
+                System.Windows.Forms.Label labelRowLowChannel = new System.Windows.Forms.Label();
+                labelRowLowChannel.AutoSize = true;
+                labelRowLowChannel.Location = DeviceControl.ScalePoint(new System.Drawing.Point(70, 140 + j * 13));
+                labelRowLowChannel.Text = (j * 32).ToString();
 
-                GBDataStreamSetup.Controls.Add(Labeln);
+                GBDataStreamSetup.Controls.Add(labelRowLowChannel);
 
 
                 for (int i = 0; i < 32; i++)

@@ -71,7 +71,7 @@ namespace TalvoTro.DeviceControls
             cbHeadstage.SelectedIndex = 0;
 
             //Dropdown for FrameRateRequest
-            var items_0 = new Dictionary<uint, string>
+            var frameRateItems = new Dictionary<uint, string>
             {
                 { 80, "2.500 kHz" },
                 { 16, "12.500 kHz" },
@@ -81,11 +81,11 @@ namespace TalvoTro.DeviceControls
             cBFrameRateRequest.Items.Clear();
             cBFrameRateRequest.DisplayMember = "Value";
             cBFrameRateRequest.ValueMember = "Key";
-            cBFrameRateRequest.DataSource = new System.Windows.Forms.BindingSource(items_0, null);
+            cBFrameRateRequest.DataSource = new System.Windows.Forms.BindingSource(frameRateItems, null);
             cBFrameRateRequest.SelectedIndex = 0;
 
             //Dropdown for LinkSpeedRequest
-            var items_1 = new Dictionary<uint, string>
+            var linkSpeedItems = new Dictionary<uint, string>
             {
                 { 0, "0: Normal" },
                 { 1, "1: Full" },
@@ -93,7 +93,7 @@ namespace TalvoTro.DeviceControls
             };
             cBLinkSpeedRequest.DisplayMember = "Value";
             cBLinkSpeedRequest.ValueMember = "Key";
-            cBLinkSpeedRequest.DataSource = new System.Windows.Forms.BindingSource(items_1, null);
+            cBLinkSpeedRequest.DataSource = new System.Windows.Forms.BindingSource(linkSpeedItems, null);
             cBLinkSpeedRequest.SelectedIndex = 0;
 
             // doUpdate stays false until every combo box has been filled. Setting SelectedIndex
@@ -166,7 +166,7 @@ namespace TalvoTro.DeviceControls
                         // For example, code 40 shows "5000 kHz". This swaps the DataSource, and
                         // the entry stays in the list until FirstShown rebuilds it.
                         default:
-                            var items_0 = new Dictionary<uint, string>
+                            var frameRateItems = new Dictionary<uint, string>
                             {
                                 { 80, "2.500 kHz" },
                                 { 16, "12.500 kHz" },
@@ -174,7 +174,7 @@ namespace TalvoTro.DeviceControls
                                 { 4, "50.000 kHz" },
                                 { cBFrameRateRequestValue, (200000 / cBFrameRateRequestValue).ToString() + " kHz" }
                             };
-                            cBFrameRateRequest.DataSource = new System.Windows.Forms.BindingSource(items_0, null);
+                            cBFrameRateRequest.DataSource = new System.Windows.Forms.BindingSource(frameRateItems, null);
                             cBFrameRateRequest.SelectedIndex = 4;
                             break;
                     }

@@ -73,7 +73,7 @@ namespace TalvoTro.DeviceControls
         public STGTriggerControl(DeviceControlBaseCollection deviceControlBaseCollection)
         {
             // Default used until FirstShown reads the real count from the device.
-            // RefreshButton_Click indexes the per-trigger lists up to this count.
+            // RefreshFromDevice indexes the per-trigger lists up to this count.
             NumberOfSupportetTrigger = 32;
             InitializeComponent();
             DeviceControl = new DeviceControlBase(this, deviceControlBaseCollection, "STG Trigger Control", new[] { "STG Control" });
@@ -170,7 +170,7 @@ namespace TalvoTro.DeviceControls
             {
                 // Each row is 21 pixels lower than the previous one. For example, trigger 16 sits
                 // at y = 37 + 336 = 373.
-                int yOffsetGT16Trigger = i * 21;
+                int rowYOffset = i * 21;
                 int TriggerStatus = 0;
                 // Status index from the two status bits of trigger i. For example, with word 0 =
                 // 0x5 and word 1 = 0x4, trigger 0 is Armed (1), trigger 2 is Reserved (3) and
@@ -197,7 +197,7 @@ namespace TalvoTro.DeviceControls
                 }
                 EU1SetTriggerCB.Add(new CheckBox());
                 EU1SetTriggerCB.Last().AutoSize = true;
-                EU1SetTriggerCB.Last().Location = new Point(25, 37 + yOffsetGT16Trigger);
+                EU1SetTriggerCB.Last().Location = new Point(25, 37 + rowYOffset);
                 EU1SetTriggerCB.Last().Name = "SetTriggerCB";
                 EU1SetTriggerCB.Last().Size = new Size(50, 17);
                 EU1SetTriggerCB.Last().TabIndex = 5;
@@ -207,7 +207,7 @@ namespace TalvoTro.DeviceControls
 
                 EU1TriggerStatusCB.Add(new ComboBox());
                 EU1TriggerStatusCB.Last().FormattingEnabled = true;
-                EU1TriggerStatusCB.Last().Location = new Point(80, 35 + yOffsetGT16Trigger);
+                EU1TriggerStatusCB.Last().Location = new Point(80, 35 + rowYOffset);
                 EU1TriggerStatusCB.Last().Name = "TriggerStatusCB";
                 EU1TriggerStatusCB.Last().Size = new Size(75, 21);
                 EU1TriggerStatusCB.Last().TabIndex = 1;
@@ -223,7 +223,7 @@ namespace TalvoTro.DeviceControls
                 EU1TriggerCTRLGB.Controls.Add(EU1TriggerStatusCB.Last());
 
                 EU1SegmID.Add(new TextBox());
-                EU1SegmID.Last().Location = new Point(185, 35 + yOffsetGT16Trigger);
+                EU1SegmID.Last().Location = new Point(185, 35 + rowYOffset);
                 // The Tag starts at 0 and the text shows "00" until the first device read fills it
                 // in.
                 EU1SegmID.Last().Tag = 0;
@@ -277,10 +277,10 @@ namespace TalvoTro.DeviceControls
             // There are always 16 configuration ID slots, independent of the trigger count.
             for (int i = 0; i < 16; i++)
             {
-                int yOffsetGT16Trigger = i * 21;
+                int rowYOffset = i * 21;
                 EU1ConfIDIncrEnCB.Add(new CheckBox());
                 EU1ConfIDIncrEnCB.Last().AutoSize = true;
-                EU1ConfIDIncrEnCB.Last().Location = new Point(330, 37 + yOffsetGT16Trigger);
+                EU1ConfIDIncrEnCB.Last().Location = new Point(330, 37 + rowYOffset);
                 EU1ConfIDIncrEnCB.Last().Name = "EU1ConfIDIncrEnCB";
                 EU1ConfIDIncrEnCB.Last().Size = new Size(50, 17);
                 EU1ConfIDIncrEnCB.Last().TabIndex = 5;
@@ -290,7 +290,7 @@ namespace TalvoTro.DeviceControls
                 EU1TriggerCTRLGB.Controls.Add(EU1ConfIDIncrEnCB.Last());
 
                 EU1ConfigIDStart.Add(new TextBox());
-                EU1ConfigIDStart.Last().Location = new Point(380, 35 + yOffsetGT16Trigger);
+                EU1ConfigIDStart.Last().Location = new Point(380, 35 + rowYOffset);
                 EU1ConfigIDStart.Last().Tag = 0;
                 EU1ConfigIDStart.Last().Size = new Size(20, 21);
                 EU1ConfigIDStart.Last().TabIndex = 0;
@@ -300,7 +300,7 @@ namespace TalvoTro.DeviceControls
                 EU1TriggerCTRLGB.Controls.Add(EU1ConfigIDStart.Last());
 
                 EU1ConfigIDCur.Add(new TextBox());
-                EU1ConfigIDCur.Last().Location = new Point(420, 35 + yOffsetGT16Trigger);
+                EU1ConfigIDCur.Last().Location = new Point(420, 35 + rowYOffset);
                 EU1ConfigIDCur.Last().Tag = 0;
                 EU1ConfigIDCur.Last().Size = new Size(20, 21);
                 EU1ConfigIDCur.Last().TabIndex = 0;
@@ -310,7 +310,7 @@ namespace TalvoTro.DeviceControls
                 EU1TriggerCTRLGB.Controls.Add(EU1ConfigIDCur.Last());
 
                 EU1ConfigIDEnd.Add(new TextBox());
-                EU1ConfigIDEnd.Last().Location = new Point(460, 35 + yOffsetGT16Trigger);
+                EU1ConfigIDEnd.Last().Location = new Point(460, 35 + rowYOffset);
                 EU1ConfigIDEnd.Last().Tag = 0;
                 EU1ConfigIDEnd.Last().Size = new Size(20, 21);
                 EU1ConfigIDEnd.Last().TabIndex = 0;
@@ -320,7 +320,7 @@ namespace TalvoTro.DeviceControls
                 EU1TriggerCTRLGB.Controls.Add(EU1ConfigIDEnd.Last());
 
                 EU1ConfigIDsSetButton.Add(new Button());
-                EU1ConfigIDsSetButton.Last().Location = new Point(540, 35 + yOffsetGT16Trigger);
+                EU1ConfigIDsSetButton.Last().Location = new Point(540, 35 + rowYOffset);
                 EU1ConfigIDsSetButton.Last().Name = "EU1ConfigIDsSetButton";
                 EU1ConfigIDsSetButton.Last().Size = new Size(35, 23);
                 EU1ConfigIDsSetButton.Last().TabIndex = 10;
@@ -335,7 +335,7 @@ namespace TalvoTro.DeviceControls
 
                 EU1ConfIDSet2EndCB.Add(new CheckBox());
                 EU1ConfIDSet2EndCB.Last().AutoSize = true;
-                EU1ConfIDSet2EndCB.Last().Location = new Point(500, 37 + yOffsetGT16Trigger);
+                EU1ConfIDSet2EndCB.Last().Location = new Point(500, 37 + rowYOffset);
                 EU1ConfIDSet2EndCB.Last().Name = "EU1ConfIDSet2EndCB";
                 EU1ConfIDSet2EndCB.Last().Size = new Size(50, 17);
                 EU1ConfIDSet2EndCB.Last().TabIndex = 5;
@@ -394,7 +394,7 @@ namespace TalvoTro.DeviceControls
 
             for (int i = 0; i < NumberOfSupportetTrigger; i++)
             {
-                int yOffsetGT16Trigger = i * 21;
+                int rowYOffset = i * 21;
                 int TriggerStatus = 0;
                 if ((TriggerStatusRegisterDataEU2[0] & (1 << i)) != 0)
                 {
@@ -417,7 +417,7 @@ namespace TalvoTro.DeviceControls
                 }
                 EU2SetTriggerCB.Add(new CheckBox());
                 EU2SetTriggerCB.Last().AutoSize = true;
-                EU2SetTriggerCB.Last().Location = new Point(25, 37 + yOffsetGT16Trigger);
+                EU2SetTriggerCB.Last().Location = new Point(25, 37 + rowYOffset);
                 EU2SetTriggerCB.Last().Name = "SetTriggerCB";
                 EU2SetTriggerCB.Last().Size = new Size(50, 17);
                 EU2SetTriggerCB.Last().TabIndex = 5;
@@ -427,7 +427,7 @@ namespace TalvoTro.DeviceControls
 
                 EU2TriggerStatusCB.Add(new ComboBox());
                 EU2TriggerStatusCB.Last().FormattingEnabled = true;
-                EU2TriggerStatusCB.Last().Location = new Point(80, 35 + yOffsetGT16Trigger);
+                EU2TriggerStatusCB.Last().Location = new Point(80, 35 + rowYOffset);
                 EU2TriggerStatusCB.Last().Name = "TriggerStatusCB";
                 EU2TriggerStatusCB.Last().Size = new Size(75, 21);
                 EU2TriggerStatusCB.Last().TabIndex = 1;
@@ -440,7 +440,7 @@ namespace TalvoTro.DeviceControls
                 EU2TriggerCTRLGB.Controls.Add(EU2TriggerStatusCB.Last());
 
                 EU2SegmID.Add(new TextBox());
-                EU2SegmID.Last().Location = new Point(185, 35 + yOffsetGT16Trigger);
+                EU2SegmID.Last().Location = new Point(185, 35 + rowYOffset);
                 EU2SegmID.Last().Tag = 0;
                 EU2SegmID.Last().Size = new Size(20, 21);
                 EU2SegmID.Last().TabIndex = 0;
@@ -491,10 +491,10 @@ namespace TalvoTro.DeviceControls
 
             for (int i = 0; i < 16; i++)
             {
-                int yOffsetGT16Trigger = i * 21;
+                int rowYOffset = i * 21;
                 EU2ConfIDIncrEnCB.Add(new CheckBox());
                 EU2ConfIDIncrEnCB.Last().AutoSize = true;
-                EU2ConfIDIncrEnCB.Last().Location = new Point(330, 37 + yOffsetGT16Trigger);
+                EU2ConfIDIncrEnCB.Last().Location = new Point(330, 37 + rowYOffset);
                 EU2ConfIDIncrEnCB.Last().Name = "EU2ConfIDIncrEnCB";
                 EU2ConfIDIncrEnCB.Last().Size = new Size(50, 17);
                 EU2ConfIDIncrEnCB.Last().TabIndex = 5;
@@ -504,7 +504,7 @@ namespace TalvoTro.DeviceControls
                 EU2TriggerCTRLGB.Controls.Add(EU2ConfIDIncrEnCB.Last());
 
                 EU2ConfigIDStart.Add(new TextBox());
-                EU2ConfigIDStart.Last().Location = new Point(380, 35 + yOffsetGT16Trigger);
+                EU2ConfigIDStart.Last().Location = new Point(380, 35 + rowYOffset);
                 EU2ConfigIDStart.Last().Tag = 0;
                 EU2ConfigIDStart.Last().Size = new Size(20, 21);
                 EU2ConfigIDStart.Last().TabIndex = 0;
@@ -514,7 +514,7 @@ namespace TalvoTro.DeviceControls
                 EU2TriggerCTRLGB.Controls.Add(EU2ConfigIDStart.Last());
 
                 EU2ConfigIDCur.Add(new TextBox());
-                EU2ConfigIDCur.Last().Location = new Point(420, 35 + yOffsetGT16Trigger);
+                EU2ConfigIDCur.Last().Location = new Point(420, 35 + rowYOffset);
                 EU2ConfigIDCur.Last().Tag = 0;
                 EU2ConfigIDCur.Last().Size = new Size(20, 21);
                 EU2ConfigIDCur.Last().TabIndex = 0;
@@ -524,7 +524,7 @@ namespace TalvoTro.DeviceControls
                 EU2TriggerCTRLGB.Controls.Add(EU2ConfigIDCur.Last());
 
                 EU2ConfigIDEnd.Add(new TextBox());
-                EU2ConfigIDEnd.Last().Location = new Point(460, 35 + yOffsetGT16Trigger);
+                EU2ConfigIDEnd.Last().Location = new Point(460, 35 + rowYOffset);
                 EU2ConfigIDEnd.Last().Tag = 0;
                 EU2ConfigIDEnd.Last().Size = new Size(20, 21);
                 EU2ConfigIDEnd.Last().TabIndex = 0;
@@ -535,7 +535,7 @@ namespace TalvoTro.DeviceControls
 
                 EU2ConfIDSet2EndCB.Add(new CheckBox());
                 EU2ConfIDSet2EndCB.Last().AutoSize = true;
-                EU2ConfIDSet2EndCB.Last().Location = new Point(500, 37 + yOffsetGT16Trigger);
+                EU2ConfIDSet2EndCB.Last().Location = new Point(500, 37 + rowYOffset);
                 EU2ConfIDSet2EndCB.Last().Name = "EU2ConfIDSet2EndCB";
                 EU2ConfIDSet2EndCB.Last().Size = new Size(50, 17);
                 EU2ConfIDSet2EndCB.Last().TabIndex = 5;
@@ -573,7 +573,7 @@ namespace TalvoTro.DeviceControls
 
         private void ReadDevice()
         {
-            RefreshButton_Click();
+            RefreshFromDevice();
         }
 
         /// <summary>
@@ -585,7 +585,7 @@ namespace TalvoTro.DeviceControls
             ReadDevice();
         }
 
-        private void RefreshButton_Click()
+        private void RefreshFromDevice()
         {
             // Bound register fields are read first, and then the fields filled by hand below
             // overwrite their text.

@@ -126,13 +126,13 @@ namespace TalvoTro.Dialogs
                     var strings = deviceControlDictionary[tabName].DetailNameInInfoBox.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
                     if (strings.Length > 1)
                     {
-                        var tabFileName = strings[0];
-                        if (!tabControl1.TabPages.ContainsKey(tabFileName))
+                        var tabTitle = strings[0];
+                        if (!tabControl1.TabPages.ContainsKey(tabTitle))
                         {
                             // The name and the text are the same here because
                             // tabControl1_SelectedIndexChanged matches column header text against
                             // the tab Name.
-                            tabControl1.TabPages.Add(tabFileName, tabFileName);
+                            tabControl1.TabPages.Add(tabTitle, tabTitle);
                         }
                     }
                 }
@@ -150,31 +150,29 @@ namespace TalvoTro.Dialogs
             {
                 if (deviceControlDictionary.Keys.Contains(tabName))
                 {
-                    var tabFileName = deviceControlDictionary[tabName].groupIndentifier;
-                    if (!(classList.Contains(tabFileName)))
+                    var groupIdentifier = deviceControlDictionary[tabName].groupIndentifier;
+                    if (!(classList.Contains(groupIdentifier)))
                     {
-                        classList.Add(tabFileName);
+                        classList.Add(groupIdentifier);
                     }
                 }
             }
-            // The name is misleading: this flag is set when keys are added to KnownClasses, not
-            // removed.
-            bool removed = false;
+            bool knownClassesAdded = false;
             foreach (var kvp in deviceControlDictionary)
             {
-                var tabFileName = kvp.Value.groupIndentifier;
-                if (!classList.Contains(tabFileName))
+                var groupIdentifier = kvp.Value.groupIndentifier;
+                if (!classList.Contains(groupIdentifier))
                 {
-                    classList.Add(tabFileName);
-                    newList.Add(tabFileName);
+                    classList.Add(groupIdentifier);
+                    newList.Add(groupIdentifier);
                 }
                 if (!ini["KnownClasses"].HasKey(kvp.Key))
                 {
-                    removed = true;
+                    knownClassesAdded = true;
                     ini["KnownClasses"].SetString(kvp.Key, "1");
                 }
             }
-            if (removed)
+            if (knownClassesAdded)
             {
                 // Saved right away, so the new KnownClasses keys persist even if the dialog is
                 // then cancelled.
@@ -385,16 +383,16 @@ namespace TalvoTro.Dialogs
         {
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             var index = ((item?.Tag) is int ? (int)(item?.Tag) : 0);
-            var srcCol = Rows[clipboardRow];
-            var destCol = Rows[index];
+            var srcRow = Rows[clipboardRow];
+            var destRow = Rows[index];
             foreach (OLVColumn col in olvDeviceControlMatrix.Columns)
             {
                 if (col.Tag != null)
                 {
-                    col.PutCheckState(destCol, col.GetCheckState(srcCol));
+                    col.PutCheckState(destRow, col.GetCheckState(srcRow));
                 }
             }
-            olvDeviceControlMatrix.RefreshObject(destCol);
+            olvDeviceControlMatrix.RefreshObject(destRow);
         }
 
         private void BtOK_Click(object sender, EventArgs e)

@@ -751,8 +751,8 @@ namespace TalvoTro.HelperFunctions
                 // length minus 1 characters are copied. The buffer must reach at least index 130.
                 if (buffer[i] == 0 && buffer[i + 1] == mark && buffer[i + 2] == 0)
                 {
-                    int skiplength = buffer[i + 3] - 1;
-                    for (int j = 0; j < skiplength; j++)
+                    int fieldLength = buffer[i + 3] - 1;
+                    for (int j = 0; j < fieldLength; j++)
                         result += Convert.ToChar(buffer[i + 4 + j]);
                     break;
                 }
@@ -887,9 +887,9 @@ namespace TalvoTro.HelperFunctions
             return protectSize.ToString();
         }
 
-        public ProtectSize GetProtectSize(uint Result, bool isIFB)
+        public ProtectSize GetProtectSize(uint flashId0, bool isIFB)
         {
-            int capacity = GetCapacity(Result);
+            int capacity = GetCapacity(flashId0);
             int blank_offset = device.GetXilinxFlashOffset(firmwareCodeEntry.destinationcode);
             // An offset of zero means the image sits at the start of flash. The protected span is
             // then measured from the gold image up to the end of the capacity.
@@ -1089,16 +1089,16 @@ namespace TalvoTro.HelperFunctions
                 if (cached_cypress_firmwarepos > 0)
                 {
                     // First try to find the firmware version number directly in the area where the version number was previously found.
-                    int address1 = 0, address2 = 0;
-                    address1 = cached_cypress_firmwarepos;
-                    address2 = cached_cypress_firmwarepos;
+                    int bufferOffset = 0, flashOffset = 0;
+                    bufferOffset = cached_cypress_firmwarepos;
+                    flashOffset = cached_cypress_firmwarepos;
                     for (int i = 0; i < 2; i++)
                     {
-                        device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + address2), buffer, address1);
+                        device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + flashOffset), buffer, bufferOffset);
                         int index = 0;
-                        // The search limit is address2 + 256, so the scan covers the whole
+                        // The search limit is flashOffset + 256, so the scan covers the whole
                         // 256-byte block that was just read at that position.
-                        VersionData = CMcsUsbFactoryNet.FindFirmwareVersionMagicInBuffer(buffer, address2 + 256, ref index);
+                        VersionData = CMcsUsbFactoryNet.FindFirmwareVersionMagicInBuffer(buffer, flashOffset + 256, ref index);
                         if (VersionData.Length != 0)
                         {
                             // The cached position is kept 100 bytes before the match. The next
@@ -1107,47 +1107,47 @@ namespace TalvoTro.HelperFunctions
                             cached_cypress_firmwarepos = index - 100;
                             break;
                         }
-                        address1 += 256;
-                        address2 += 256;
+                        bufferOffset += 256;
+                        flashOffset += 256;
                     }
                 }
                 if (VersionData.Length == 0)
                 {
                     // Read beginning of output file to determine where the actual firmware is located and read from there.
-                    int address1 = 0, address2 = 0;
-                    device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + address2), buffer, address1);
+                    int bufferOffset = 0, flashOffset = 0;
+                    device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + flashOffset), buffer, bufferOffset);
                     if ((buffer[0] != 0x43) || (buffer[1] != 0x59))
                         return 0;
-                    address1 += 4;
-                    address2 += 4;
+                    bufferOffset += 4;
+                    flashOffset += 4;
                     // The length field counts 32-bit words, so it is shifted to get bytes. For
                     // example, bytes 01 02 00 00 give 513 words, which is 2052 bytes. Anything
                     // over 128 KiB is rejected as not a valid image.
-                    int len = GetIntfromByteBuffer(buffer, address1); len <<= 2;
+                    int len = GetIntfromByteBuffer(buffer, bufferOffset); len <<= 2;
                     if (len > 128 * 1024)
                         return 0;
                     // Each block takes up its payload plus an 8-byte header. This skips the first
                     // block; the loop below skips two more.
-                    address1 += len + 8;
-                    address2 += len + 8;
+                    bufferOffset += len + 8;
+                    flashOffset += len + 8;
                     for (int i = 0; i < 2; i++)
                     {
-                        device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + address2), buffer, address1);
-                        len = GetIntfromByteBuffer(buffer, address1); len <<= 2;
+                        device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + flashOffset), buffer, bufferOffset);
+                        len = GetIntfromByteBuffer(buffer, bufferOffset); len <<= 2;
                         if (len > 128 * 1024)
                             return 0;
-                        address1 += len + 8;
-                        address2 += len + 8;
+                        bufferOffset += len + 8;
+                        flashOffset += len + 8;
                     }
                     // The version is searched for backwards from the end of the third block, in
                     // 256-byte steps, and never past the limit_address.
-                    int limit_address = address2;
+                    int limit_address = flashOffset;
                     int index = 0;
-                    while (address2 >= 256)
+                    while (flashOffset >= 256)
                     {
-                        address1 -= 256;
-                        address2 -= 256;
-                        device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + address2), buffer, address1);
+                        bufferOffset -= 256;
+                        flashOffset -= 256;
+                        device.ReadBlockFromFlash(Register.BaseAddress, (uint)(offset + flashOffset), buffer, bufferOffset);
                         VersionData = CMcsUsbFactoryNet.FindFirmwareVersionMagicInBuffer(buffer, limit_address, ref index);
                         if (VersionData.Length != 0)
                         {
@@ -1159,11 +1159,11 @@ namespace TalvoTro.HelperFunctions
             }
             if (VersionData.Length != 0)
             {
-                int test = VersionData.IndexOf('.');
-                if (test <= 0)
+                int dotIndex = VersionData.IndexOf('.');
+                if (dotIndex <= 0)
                     return 0;
-                int version1 = Int32.Parse(VersionData.Substring(0, test));
-                int version2 = Int32.Parse(VersionData.Substring(test + 1));
+                int version1 = Int32.Parse(VersionData.Substring(0, dotIndex));
+                int version2 = Int32.Parse(VersionData.Substring(dotIndex + 1));
                 // The major part goes in the upper 16 bits and the minor part in the lower. For
                 // example, "3.5" gives 0x00030005. A string without a dot, or with the dot first,
                 // gives 0. A non-numeric part makes Int32.Parse throw.
@@ -1176,7 +1176,7 @@ namespace TalvoTro.HelperFunctions
         {
             int offset = device.GetXilinxFlashOffset(cypressFirmwareDestination);
 
-            uint revisionNumber = 0, vMinorNumber = 0, cyVersion = 0;
+            uint revisionNumber = 0, deviceId = 0, cyVersion = 0;
             string imageVersion = "";
 
             // pos counts 32-bit words, not bytes. Each record starts with a length word and an
@@ -1191,10 +1191,10 @@ namespace TalvoTro.HelperFunctions
                 {
                     break;
                 }
-                uint[] testAddress = ReadMemorySwapped((UInt32)((offset + pos * 4)), 2);
+                uint[] recordHeader = ReadMemorySwapped((UInt32)((offset + pos * 4)), 2);
 
-                len = (int)testAddress[0];
-                uint address = testAddress[1];
+                len = (int)recordHeader[0];
+                uint address = recordHeader[1];
                 pos += 2;
                 if (address == CMcsUsbFactoryNet.FX3MCSDataAddress)
                 {
@@ -1202,7 +1202,7 @@ namespace TalvoTro.HelperFunctions
                     // that were just read. It therefore depends on ReadMemorySwapped having left
                     // the transfer positioned there.
                     uint[] buffer = ReadFifoSwapped(62);
-                    vMinorNumber = buffer[CMcsUsbFactoryNet.FX3MCSDataDeviceIdOffset / 4];
+                    deviceId = buffer[CMcsUsbFactoryNet.FX3MCSDataDeviceIdOffset / 4];
                     cyVersion = buffer[CMcsUsbFactoryNet.FX3MCSDataVersionOffset / 4];
                     byte[] imageIdBytes = new byte[32];
                     // Buffer.BlockCopy counts in bytes, so FX3MCSDataIFB2ImageOffset is used here
@@ -1244,7 +1244,7 @@ namespace TalvoTro.HelperFunctions
             {
                 cyVersion = ReadCypressVersionFromFlash(cypressFirmwareDestination);
             }
-            return (revisionNumber, vMinorNumber, cyVersion, imageVersion);
+            return (revisionNumber, deviceId, cyVersion, imageVersion);
         }
 
         public bool WriteProtectControlAvailable()

@@ -117,13 +117,13 @@ namespace TalvoTro.HelperFunctions
                 // Other devices use a single select register with the source in the upper 16 bits.
                 // Reads use the register at base plus increment. The target carries the value in
                 // its low byte and the group from bit 8 upward.
-                uint num = 0u;
+                uint readOffset = 0u;
                 if (read)
                 {
-                    num = RegisterIncrement;
+                    readOffset = RegisterIncrement;
                 }
 
-                register = RegisterBase + num;
+                register = RegisterBase + readOffset;
                 startpos = 16;
                 length = 16;
                 target = value;
@@ -137,8 +137,8 @@ namespace TalvoTro.HelperFunctions
         /// </summary>
         public static Dictionary<int, DigitalSources> GetDigitalSourceNameAndSize(Type DeviceType)
         {
-            int length = Enum.GetValues(DeviceType).Length;
-            int num = 0;
+            int memberCount = Enum.GetValues(DeviceType).Length;
+            int index = 0;
             Dictionary<int, DigitalSources> dictionary = new Dictionary<int, DigitalSources>();
             foreach (object value in Enum.GetValues(DeviceType))
             {
@@ -146,12 +146,12 @@ namespace TalvoTro.HelperFunctions
                 entry.SourceName = value.ToString();
                 entry.SourceBits = DigitalSourceGeneral.MaxBitNumber(DeviceType, (int)value);
                 entry.EnumValue = (int)value;
-                if (length - 1 > num)
+                if (memberCount - 1 > index)
                 {
-                    dictionary.Add(num, entry);
+                    dictionary.Add(index, entry);
                 }
 
-                num++;
+                index++;
             }
 
             return dictionary;
@@ -164,28 +164,28 @@ namespace TalvoTro.HelperFunctions
         /// </summary>
         public static string GetDigitalSourceName(int value, int length)
         {
-            int num = 1;
+            int index = 1;
             while (true)
             {
-                if (mySourceEntryList[num].getEnumValue > value)
+                if (mySourceEntryList[index].getEnumValue > value)
                 {
-                    num--;
+                    index--;
                     break;
                 }
 
-                if (mySourceEntryList.Count - 1 == num)
+                if (mySourceEntryList.Count - 1 == index)
                 {
                     break;
                 }
 
-                num++;
+                index++;
             }
 
-            string text = mySourceEntryList[num].getSourceName;
-            int num2 = value - mySourceEntryList[num].getEnumValue;
-            if (mySourceEntryList[num].getSourceBits > 1)
+            string text = mySourceEntryList[index].getSourceName;
+            int bitOffset = value - mySourceEntryList[index].getEnumValue;
+            if (mySourceEntryList[index].getSourceBits > 1)
             {
-                text = text + " Bit " + num2;
+                text = text + " Bit " + bitOffset;
             }
 
             return text;

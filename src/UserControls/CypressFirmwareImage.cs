@@ -104,15 +104,15 @@ namespace TalvoTro.UserControls
                     eepromProgrammingFunctions.cached_cypress_firmwarepos = cached_cypress_firmwarepos;
 
 
-                var ti = eepromProgrammingFunctions.ReadCypressInformationFromFlash(cypressFirmwareCodeEntry.destinationcode);
+                var flashInfo = eepromProgrammingFunctions.ReadCypressInformationFromFlash(cypressFirmwareCodeEntry.destinationcode);
                 // Keeps whatever position the flash read settled on, so later reads start from it.
                 cached_cypress_firmwarepos = eepromProgrammingFunctions.cached_cypress_firmwarepos;
 
-                tbInFlash.Text = Mcs.Usb.DriverVersionNet.FormatVersion(ti.Item3) + " 0x" +
-                    ti.Item1.ToString("X8") + " 0x" +
-                    ti.Item2.ToString("X4");
-                DeviceIdInFlash = ti.Item2;
-                FPGAImage = ti.Item4;
+                tbInFlash.Text = Mcs.Usb.DriverVersionNet.FormatVersion(flashInfo.Item3) + " 0x" +
+                    flashInfo.Item1.ToString("X8") + " 0x" +
+                    flashInfo.Item2.ToString("X4");
+                DeviceIdInFlash = flashInfo.Item2;
+                FPGAImage = flashInfo.Item4;
 
                 // The comparison works on the two display strings, so their format here must stay
                 // matched with what CompareFPGAFirmware expects.

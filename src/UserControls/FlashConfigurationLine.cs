@@ -181,11 +181,11 @@ namespace TalvoTro.UserControls
         private static int GetProtectOffset(EepromProgrammingFunctions.FlashDeviceInfo flashDeviceInfo)
         {
             int blocks = flashDeviceInfo.FlashSize / 65536;
-            int protectOffset = 1;
+            int divisor = 1;
             int shift = 0;
-            while ((blocks / protectOffset) > 64)
+            while ((blocks / divisor) > 64)
             {
-                protectOffset *= 2;
+                divisor *= 2;
                 shift++;
             }
 

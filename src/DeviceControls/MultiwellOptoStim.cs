@@ -250,7 +250,7 @@ namespace TalvoTro.DeviceControls
                 }
                 // Test pulse amplitude is permanent current times 10 times the slider percent, so
                 // the slider value is read as a percent of the permanent current. Example: 20000
-                // uA permanent at 10% gives 2000000, i.e. ten units per microamp at full scale.
+                // uA permanent at 10% gives 2000000, i.e. ten units per microamp per percent.
                 // The uint is cast to int before multiplying, so a large permanent current with a
                 // high slider value can overflow int.
                 amplitudeArrayTimeTest[0] = (int)value * 10 * sbBrightness.Value;

@@ -593,7 +593,7 @@ namespace TalvoTro.DeviceControls
             
             int[] TriggerStatusRegisterDataEU1 = ReadTriggerStatusRegister(1);
             int[] TriggerStatusRegisterDataEU2 = ReadTriggerStatusRegister(2);
-            // One value per supported trigger. Only the low byte is shown, as two hex digits.
+            // One value per supported trigger, shown with at least two hex digits.
             int[] TriggerSegmentIDRegisterDataEU1 = ReadTriggerSegmentIDRegister(1, NumberOfSupportetTrigger);
             int[] TriggerSegmentIDRegisterDataEU2 = ReadTriggerSegmentIDRegister(2, NumberOfSupportetTrigger);
 

@@ -1972,9 +1972,8 @@ namespace TalvoTro.UserControls
             // Input range is the ADC range divided by gain. Example: 4096 mV / 1000 = 4.10 mV. A
             // zero gain throws here and aborts the whole start.
             tbIFRange.Text = (adcRange / ifGain).ToString("N2") + " mV";
-            // Resolution is ifRes * 10^(exponent) volts per digit, rescaled to µV by the -6 in the
-            // exponent. Example: ifRes 125 and exponent -9 give 125 / 10^-15 ... shown as µV/dig
-            // per the driver's units.
+            // Resolution is ifRes / 10^exponent volts per digit, rescaled to µV by the -6 in the
+            // exponent. Example: ifRes 125 and exponent 9 give 125 / 10^3 = 0.125 µV/dig.
             tbIFResolution.Text = (ifRes / Math.Pow(10.0, ifExponent-6) ).ToString("F3") + " µV/dig";
 
             // calc gain icp
